@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+namespace Logger
+{
+    public class cParLoggerName : cModbusBasePar
+    {
+        public cParLoggerName()
+        {
+            this.iAddress = 0x100;
+            this.sName = "Nazwa Loggera";
+            // 0x15 words hold up to 42 characters, two per register with the high byte first.
+            this.oBuforWord = new UInt16[0x15];
+        }
+
+        public override void Refresh()
+        {
+            base.Refresh();
+            if (!bReadPLC) return;
+
+            try
+            {
+                string strLoggerName = "";
+
+                foreach (UInt16 wValue in oBuforWord)
+                {
+                    char cLiter1 = (char)(wValue >> 8);
+                    // A zero byte ends the name; any words after it are ignored.
+                    if (cLiter1 == 0) break;
+                    strLoggerName = strLoggerName + cLiter1.ToString();
+                    char cLiter2 = (char)(wValue & 0xff);
+                    if (cLiter2 == 0) break;
+                    strLoggerName = strLoggerName + cLiter2.ToString();
+                }
+
+                sValue = strLoggerName;
+                bValueOk = true;
+            }
+            catch
+            {
+                bValueOk = false;
+                sValue = "";
+            }
+        }
+
+        public override void ChangeParameter()
+        {
+            // The dialog's maximum length matches the register space, two characters per word.
+            FormString oForm = new FormString("Nazwa Loggera", this.oBuforWord.Length * 2, sValue);
+
+            oForm.ShowDialog();
+        }
+    }
+}

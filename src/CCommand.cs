@@ -74,7 +74,7 @@ namespace Logger
             {
                 // The frame is queued through cSender, and the result arrives later through one of
                 // the two delegates.
-                cRamka oRamka = new cRamka(sCall);
+                cRamka oRamka = new cRamka(sCall, "");
                 oRamka.delResponseError = delegate (cRamka oRamka2)
                 {
                     string sMessage2 = Translate.Tr("Polecenie nie zostało wykonane");

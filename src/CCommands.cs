@@ -101,7 +101,7 @@ namespace Logger
 
                 oRamka.delResponseOk = delegate (cRamka oRamka2)
                 {
-                    cSender.Add_Command("a");
+                    cSender.Add_Command("a", "");
 
                     return;
                 };

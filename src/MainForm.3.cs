@@ -1,14 +1,8 @@
-using CrystalControls;
-using DashControls;
-using FTDI_TESTER;
 using MigraDoc.DocumentObjectModel.Tables;
-using myBitmapFont;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System;
 using System.Windows.Forms;
-using Standard_THP_Lcz;
-using Support_Forms.Switching;
 
 namespace Logger
 {

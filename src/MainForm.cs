@@ -11,8 +11,6 @@ namespace Logger
 	{
 		#region Private Fields
 
-		private enum E_Odpytuj { Init, Boot_Stop, Boot_Disconn, Boot_DisconnWait, Boot_Start, Boot_Synch, Boot_Synch_Wait, Boot_Synch_Error, Boot_Info, Boot_Info_Wait, Boot_Info_Ok, Boot_Info_End, Boot_FileExist, Boot_FileOpen, Boot_UpdateWait, Boot_End, Boot_Check, Boot_Check_2, Boot_Error };
-
 		private static E_Odpytuj eOdpytujState;
 		private static E_Odpytuj eOdpytujState_Return;
 

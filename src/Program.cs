@@ -6,6 +6,38 @@ using System.Windows.Forms;
 namespace Logger
 {
 	//---------------------------------------------
+	static class Program
+	{
+		//---------------------------------------------
+		[STAThread]
+		static void Main()
+		{
+			PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new cFontResolver();
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new MainForm());
+		}
+	}
+	//---------------------------------------------
+	/// <summary>
+	/// PDFsharp finds no system fonts off Windows: every family is drawn with FreeSans
+	/// (Debian's fonts-freefont-ttf), in the asked style.
+	/// </summary>
+	class cFontResolver : PdfSharp.Fonts.IFontResolver
+	{
+		const string sFontFolder = "/usr/share/fonts/truetype/freefont/";
+		//---------------------------------------------
+		public PdfSharp.Fonts.FontResolverInfo ResolveTypeface(string sFamilyName, bool bBold, bool bItalic)
+		{
+			return new PdfSharp.Fonts.FontResolverInfo("FreeSans" + (bBold ? "Bold" : "") + (bItalic ? "Oblique" : ""));
+		}
+		//---------------------------------------------
+		public byte[] GetFont(string sFaceName)
+		{
+			return System.IO.File.ReadAllBytes(sFontFolder + sFaceName + ".ttf");
+		}
+	}
+	//---------------------------------------------
 	public class FormDate : Form
 	{
 		//---------------------------------------------

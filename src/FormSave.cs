@@ -93,23 +93,23 @@ namespace Logger
             {
                 // A bool with RegistryValueKind.String is stored as "True" or "False", which the
                 // string cast and Convert.ToBoolean in the Load handler read back.
-                key.SetValue("FilePdf", radioButtonFilePdf.Checked, RegistryValueKind.String);
-                key.SetValue("Filetxt", radioButtonFileTxt.Checked, RegistryValueKind.String);
-                key.SetValue("Filecsv", radioButtonFileCsv.Checked, RegistryValueKind.String);
-                key.SetValue("FileName", checkBoxFileName.Checked, RegistryValueKind.String);
-                key.SetValue("FileSerial", checkBoxFileSerial.Checked, RegistryValueKind.String);
-                key.SetValue("FileDate", checkBoxFileDate.Checked, RegistryValueKind.String);
-                key.SetValue("UserName", checkBoxUserName.Checked, RegistryValueKind.String);
+                key.SetValue("FilePdf", radioButtonFilePdf.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Filetxt", radioButtonFileTxt.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Filecsv", radioButtonFileCsv.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("FileName", checkBoxFileName.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("FileSerial", checkBoxFileSerial.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("FileDate", checkBoxFileDate.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("UserName", checkBoxUserName.Checked.ToString(), RegistryValueKind.String);
 
-                key.SetValue("bHeader", checkBoxHeader.Checked, RegistryValueKind.String);
+                key.SetValue("bHeader", checkBoxHeader.Checked.ToString(), RegistryValueKind.String);
                 key.SetValue("Header", textBoxHeader.Text, RegistryValueKind.String);
-                key.SetValue("Name", checkBoxName.Checked, RegistryValueKind.String);
-                key.SetValue("Serial", checkBoxSerial.Checked, RegistryValueKind.String);
-                key.SetValue("Date", checkBoxDate.Checked, RegistryValueKind.String);
-                key.SetValue("Period", checkBoxPeriod.Checked, RegistryValueKind.String);
-                key.SetValue("SaveDate", checkBoxSaveDate.Checked, RegistryValueKind.String);
+                key.SetValue("Name", checkBoxName.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Serial", checkBoxSerial.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Date", checkBoxDate.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("Period", checkBoxPeriod.Checked.ToString(), RegistryValueKind.String);
+                key.SetValue("SaveDate", checkBoxSaveDate.Checked.ToString(), RegistryValueKind.String);
 
-                key.SetValue("bFooter", checkBoxFooter.Checked, RegistryValueKind.String);
+                key.SetValue("bFooter", checkBoxFooter.Checked.ToString(), RegistryValueKind.String);
                 key.SetValue("Footer", textBoxFooter.Text, RegistryValueKind.String);
             }
         }

@@ -49,7 +49,7 @@ namespace Logger
         {
             try
             {
-                rk.SetValue(sValue, oValue, RegistryValueKind.String);
+                rk.SetValue(sValue, oValue.ToString(), RegistryValueKind.String);
             }
             catch (Exception ex)
             {

@@ -17,7 +17,7 @@ namespace Logger
 		{
 			InitializeComponent();
 			this.labelProduct.Text = Application.ProductName;
-			this.labelVersion.Text = "Wersja " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+			this.labelVersion.Text = Translate.Tr("Wersja ") + Assembly.GetExecutingAssembly().GetName().Version.ToString();
 			Translate.TranslateControl(this, Translate.eLang, Translate.eLanguages.Polish);
 		}
 		//---------------------------------------------

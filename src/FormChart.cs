@@ -128,6 +128,7 @@ namespace Logger
             toolStripButtonAlarms.Checked = bEnableAlarms;
 
             Translate.TranslateControl(this, Translate.eLang, Translate.eLanguages.Polish);
+            Translate.TranslateControl(contextMenuStripTableChart, Translate.eLang, Translate.eLanguages.Polish);
         }
 
         private void dataGridViewData_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)

@@ -272,9 +272,9 @@ namespace Logger
                 return;
             }
 
-            if (oObject is ToolStripMenuItem)
+            if (oObject is ToolStripDropDownItem)
             {
-                ToolStripMenuItem oToolStripMenuItem = (ToolStripMenuItem)oObject;
+                ToolStripDropDownItem oToolStripMenuItem = (ToolStripDropDownItem)oObject;
                 oToolStripMenuItem.Text = TranslateText(oToolStripMenuItem.Text, eLangTo, eLangFrom);
                 foreach (ToolStripItem item in oToolStripMenuItem.DropDown.Items)
                 {

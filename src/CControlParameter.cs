@@ -11,7 +11,6 @@ namespace Logger
     /// </summary>
     public class cControlParameter
     {
-        public string sName;
         public string sPath = "";
         public cParametr oParametr;
         public Control oGroupBox;
@@ -23,7 +22,6 @@ namespace Logger
 
         public cControlParameter(string sName)
         {
-            this.sName = sName;
         }
 
         /// <summary>

@@ -5,8 +5,8 @@
  *
  * One FT260 is present while a connection to the logger stand-in's Unix socket (path in the
  * environment variable LOGGER_SOCKET, default /tmp/logger.sock) can be opened or is open. The
- * UART bytes go over that socket both ways; the UART settings are only kept, as nothing on a
- * socket has a baud rate.
+ * UART bytes go over that socket both ways. The bytes read come at the set baud rate (10 bits a
+ * byte), as on the wire; the other UART settings are only kept.
  */
 #include <errno.h>
 #include <poll.h>
@@ -291,5 +291,7 @@ FT260_STATUS FT260_UART_Read(void *pHandle, uint8_t *pBuffer, int iBufferLength,
 	if (n < 0)
 		return errno == EAGAIN || errno == EWOULDBLOCK ? FT260_RX_NO_DATA : FT260_IO_ERROR;
 	*lpdwBytesReturned = (uint32_t)n;
+	if (oDevice.oConfig.baud_rate > 0)
+		usleep((useconds_t)(n * 10000000ULL / oDevice.oConfig.baud_rate));
 	return FT260_OK;
 }

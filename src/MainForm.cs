@@ -261,6 +261,7 @@ namespace Logger
 
 		private void FirmwareToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			ActiveControl = tabPages;
 			tabPages.TabPages.Clear();
 			tabPages.TabPages.Add(tabBootLoader);
 			StartBootLoader();
@@ -512,6 +513,7 @@ namespace Logger
 			// tabs are restored.
 			if (oBootRamka != null) oBootRamka.bBreak = true;
 			StopBootLoader();
+			ActiveControl = tabPages;
 			tabPages.TabPages.Clear();
 			tabPages.TabPages.Add(this.tabPomiary);
 			tabPages.TabPages.Add(this.tabRejestracja);

@@ -35,10 +35,11 @@ namespace Logger.Tests
             Thread oThread = new Thread(() =>
             {
                 oForm = MainFormTests.NewMainForm();
-                // BeginInvoke, through which the link answers, needs the window's handle.
-                IntPtr hHandle = oForm.Handle;
                 oKomunikacja = MainFormTests.Field<Komunikacja>(oForm, "oKomunikacja");
-                oKomunikacja.Start();
+                // Shown as Program.Main shows it, Load starting the link, then hidden: a window
+                // left shown on this thread can hang Mono when the tests end.
+                oForm.Show();
+                oForm.Hide();
                 oReady.Set();
                 // Pumps until the process ends: windows of later tests may wait on this thread.
                 Application.Run();
@@ -80,6 +81,12 @@ namespace Logger.Tests
                 Thread.Sleep(50);
             }
             return true;
+        }
+
+        // Runs oAction on the window's thread with the window shown, which focus needs.
+        public void Shown(Action oAction)
+        {
+            oForm.Invoke((MethodInvoker)(() => { oForm.Show(); oAction(); oForm.Hide(); }));
         }
 
         public void Dispose()
@@ -137,22 +144,37 @@ namespace Logger.Tests
         public void TheBootloaderGivesItsIdentityAndAcknowledgesEachBlock()
         {
             TextBox oBootLoader = MainFormTests.Field<TextBox>(F.oForm, "textBoxBootLoader");
-            F.oForm.Invoke((MethodInvoker)F.oForm.StartBootLoader);
+            Button oClose = MainFormTests.Field<Button>(F.oForm, "buttonCloseBootLoader");
+            // Pomoc -> Aktualizacja firmware, with the focus in the Nazwa box.
+            F.Shown(() =>
+            {
+                MainFormTests.Field<TextBox>(F.oForm, "textBoxName").Focus();
+                MainFormTests.Field<ToolStripMenuItem>(F.oForm, "FirmwareToolStripMenuItem").PerformClick();
+            });
+            // U3, then ? (the seed's bootloader identity).
+            Assert.True(F.Wait(() => oBootLoader.Text.Contains("<device>TH-2</device>")));
+
+            int iAcks = 0;
+            // 300 bytes are three blocks.
+            cRamka oRamka = new cRamka("d", Enumerable.Repeat((byte)0xFF, 300).ToArray()) { delBlockAck = delegate { iAcks++; } };
+            cSender.Add_Command(oRamka);
+            Assert.True(F.Wait(() => oRamka.bResponse_Ok));
+            Assert.Equal(3, iAcks);
+
+            // Zamknij, with the focus that its click leaves on it: the user tabs come back and the
+            // automatic reads go on.
+            bool bRead = false;
+            GM.delegateResponseOk delRead = oRamka2 => bRead |= oRamka2.sCommand == "d";
+            GM.delResponseOk += delRead;
             try
             {
-                // U3, then ? (the seed's bootloader identity).
-                Assert.True(F.Wait(() => oBootLoader.Text.Contains("<device>TH-2</device>")));
-
-                int iAcks = 0;
-                // 300 bytes are three blocks.
-                cRamka oRamka = new cRamka("d", Enumerable.Repeat((byte)0xFF, 300).ToArray()) { delBlockAck = delegate { iAcks++; } };
-                cSender.Add_Command(oRamka);
-                Assert.True(F.Wait(() => oRamka.bResponse_Ok));
-                Assert.Equal(3, iAcks);
+                F.Shown(() => { oClose.Focus(); oClose.PerformClick(); });
+                Assert.Equal("tabPomiary,tabRejestracja,tabUstawienia,tabLogi", (string)F.oForm.Invoke((Func<string>)(() => MainFormTests.Tabs(MainFormTests.Field<TabControl>(F.oForm, "tabPages")))));
+                Assert.True(F.Wait(() => bRead));
             }
             finally
             {
-                F.oForm.Invoke((MethodInvoker)F.oForm.StopBootLoader);
+                GM.delResponseOk -= delRead;
             }
         }
 

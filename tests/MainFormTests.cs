@@ -49,7 +49,7 @@ namespace Logger.Tests
             return oForm;
         }
 
-        static string Tabs(TabControl oTabs)
+        internal static string Tabs(TabControl oTabs)
         {
             return string.Join(",", oTabs.TabPages.Cast<TabPage>().Select(t => t.Name));
         }

@@ -650,7 +650,10 @@ namespace Logger
             Translate.TranslateControl(this, eLang, Translate.eLang);
             Translate.TranslateControl(menuStrip1, eLang, Translate.eLang);
             Translate.TranslateControl(tabBootLoader, eLang, Translate.eLang);
-            // Translate.eLang still holds the previous language during the three calls above, so
+            foreach (TabPage oTab in new[] { tabDevinfo, tabConfig, tabStatus, tabSerwis, tabTest, tabLogs })
+                if (!tabPages.TabPages.Contains(oTab))
+                    Translate.TranslateControl(oTab, eLang, Translate.eLang);
+            // Translate.eLang still holds the previous language during the calls above, so
             // they translate from it into eLang. Assigning it first would make source and target
             // the same.
             Translate.eLang = eLang;

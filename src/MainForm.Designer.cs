@@ -309,6 +309,7 @@ namespace Logger
 			this.toolStripMenuPorts.DropDownItems.AddRange(new ToolStripItem[] { this.uSBToolStripMenuItem });
 			this.toolStripMenuPorts.Name = "toolStripMenuPorts";
 			this.toolStripMenuPorts.Text = "Porty";
+			this.toolStripMenuPorts.Visible = false;
 			//
 			// uSBToolStripMenuItem
 			//

@@ -118,12 +118,12 @@ namespace Logger
             else if (result == DialogResult.Abort)
             {
                 MessageBox.Show(Tr("Pobieranie aktualizacji zostało przerwane.") + "\n" + Tr("Program nie został zmieniony."),
-                                  "Aktualizacja anulowana", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                  Tr("Aktualizacja anulowana"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
                 MessageBox.Show(Tr("Wystąpił problem podczas pobierania aktualizacji.") + "\n" + Tr("Proszę spróbować ponownie później."),
-                                  "Wystąpił błąd", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                  Tr("Wystąpił błąd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

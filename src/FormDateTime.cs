@@ -6,7 +6,7 @@ namespace Logger
 {
 	//---------------------------------------------
 	/// <summary>
-	/// Date and time editor for a cDateTimeParam; an unchanged value sends nothing.
+	/// Date and time editor for a cDateTimeParam.
 	/// </summary>
 	public class FormDateTime : Form
 	{
@@ -34,9 +34,6 @@ namespace Logger
 		{
 			DateTime oDT = new DateTime(datePicker.Value.Year, datePicker.Value.Month, datePicker.Value.Day,
 										timePicker.Value.Hour, timePicker.Value.Minute, timePicker.Value.Second);
-			if (oDT == oDateTimeParam.oDateTime)
-				return;
-			//
 			cSender.Add_Command(new cRamka("s", oDateTimeParam.Get_XML(oDT).OuterXml)
 			{
 				delResponseError = delegate (cRamka oRamka2)
@@ -89,22 +86,22 @@ namespace Logger
 			this.groupBoxExDateTime.GroupPanelColor = Color.Lavender;
 			this.groupBoxExDateTime.Location = new Point(10, 10);
 			this.groupBoxExDateTime.Name = "groupBoxExDateTime";
-			this.groupBoxExDateTime.Size = new Size(381, 74);
+			this.groupBoxExDateTime.Size = new Size(401, 74);
 			//
 			// datePicker
 			//
 			this.datePicker.Format = DateTimePickerFormat.Short;
 			this.datePicker.Location = new Point(150, 24);
 			this.datePicker.Name = "datePicker";
-			this.datePicker.Size = new Size(120, 26);
+			this.datePicker.Size = new Size(135, 26);
 			//
 			// timePicker
 			//
 			this.timePicker.Format = DateTimePickerFormat.Time;
-			this.timePicker.Location = new Point(276, 24);
+			this.timePicker.Location = new Point(291, 24);
 			this.timePicker.Name = "timePicker";
 			this.timePicker.ShowUpDown = true;
-			this.timePicker.Size = new Size(95, 26);
+			this.timePicker.Size = new Size(105, 26);
 			//
 			// label1
 			//
@@ -118,7 +115,7 @@ namespace Logger
 			this.AutoScaleDimensions = new SizeF(8F, 16F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.Lavender;
-			this.ClientSize = new Size(401, 149);
+			this.ClientSize = new Size(421, 149);
 			this.Controls.Add(this.groupBoxExDateTime);
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonSave);

@@ -27,6 +27,7 @@ namespace Logger
         private LoggerFile oFile;
         private int iFirst;
         private int iLast;
+        private bool bChart;
 
         private Document oDocument;
         private int iPage;
@@ -44,11 +45,9 @@ namespace Logger
             this.oFile = oFile;
             this.iFirst = iFirst;
             this.iLast = iLast;
+            this.bChart = bChart;
             InitializeComponent();
-            radioButtonChart.Checked = bChart;
-            radioButtonTable.Checked = !bChart;
             Translate.TranslateControl(this, Translate.eLang, Translate.eLanguages.Polish);
-            radioButtonTable.Text = radioButtonTable.Text + " " + (iFirst + 1) + " - " + (iLast + 1);
         }
 
         private void FormPrint_Load(object sender, EventArgs e)
@@ -170,7 +169,7 @@ namespace Logger
                 if (iPage == 0)
                 {
                     iRowsPerPage = Math.Max(1, (int)(oBody.Height / fRow) - lHeading.Count);
-                    iPages = radioButtonChart.Checked ? 1 : Math.Max(1, (lData.Count + iRowsPerPage - 1) / iRowsPerPage);
+                    iPages = bChart ? 1 : Math.Max(1, (lData.Count + iRowsPerPage - 1) / iRowsPerPage);
                 }
                 iPage++;
 
@@ -179,7 +178,7 @@ namespace Logger
                 g.DrawLine(Pens.Blue, oBounds.Left, oBody.Bottom + 5, oBounds.Right, oBody.Bottom + 5);
                 g.DrawString(ParagraphText(oSection.Footers.Primary, iPage, iPages), oFooterFont, Brushes.Black, new RectangleF(oBounds.Left, oBody.Bottom + 10, oBounds.Width, fFooter), oFormat);
 
-                if (radioButtonChart.Checked)
+                if (bChart)
                 {
                     // The chart keeps its shape, as wide as the page allows.
                     float fScale = Math.Min(oBody.Width / oChart.Width, oBody.Height / oChart.Height);
@@ -265,9 +264,6 @@ namespace Logger
             this.buttonPreview = new System.Windows.Forms.Button();
             this.buttonPrint = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
-            this.groupBoxExPrint = new GroupBoxEx.GroupBoxEx();
-            this.radioButtonChart = new System.Windows.Forms.RadioButton();
-            this.radioButtonTable = new System.Windows.Forms.RadioButton();
             this.groupBoxEx1 = new GroupBoxEx.GroupBoxEx();
             this.checkBoxHeader = new System.Windows.Forms.CheckBox();
             this.textBoxHeader = new System.Windows.Forms.TextBox();
@@ -280,7 +276,6 @@ namespace Logger
             this.groupBoxEx2 = new GroupBoxEx.GroupBoxEx();
             this.checkBoxFooter = new System.Windows.Forms.CheckBox();
             this.textBoxFooter = new System.Windows.Forms.TextBox();
-            this.groupBoxExPrint.SuspendLayout();
             this.groupBoxEx1.SuspendLayout();
             this.groupBoxEx2.SuspendLayout();
             this.SuspendLayout();
@@ -293,7 +288,7 @@ namespace Logger
             // 
             // buttonPreview
             // 
-            this.buttonPreview.Location = new System.Drawing.Point(481, 470);
+            this.buttonPreview.Location = new System.Drawing.Point(481, 388);
             this.buttonPreview.Name = "buttonPreview";
             this.buttonPreview.Size = new System.Drawing.Size(120, 28);
             this.buttonPreview.TabIndex = 3;
@@ -303,7 +298,7 @@ namespace Logger
             // 
             // buttonPrint
             // 
-            this.buttonPrint.Location = new System.Drawing.Point(751, 470);
+            this.buttonPrint.Location = new System.Drawing.Point(751, 388);
             this.buttonPrint.Name = "buttonPrint";
             this.buttonPrint.Size = new System.Drawing.Size(100, 28);
             this.buttonPrint.TabIndex = 5;
@@ -314,49 +309,12 @@ namespace Logger
             // buttonCancel
             // 
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Location = new System.Drawing.Point(616, 470);
+            this.buttonCancel.Location = new System.Drawing.Point(616, 388);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(100, 28);
             this.buttonCancel.TabIndex = 4;
             this.buttonCancel.Text = "Anuluj";
             this.buttonCancel.UseVisualStyleBackColor = true;
-            // 
-            // groupBoxExPrint
-            // 
-            this.groupBoxExPrint.Controls.Add(this.radioButtonChart);
-            this.groupBoxExPrint.Controls.Add(this.radioButtonTable);
-            this.groupBoxExPrint.CornerRadius = 15;
-            this.groupBoxExPrint.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.groupBoxExPrint.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            this.groupBoxExPrint.GroupBorderColor = System.Drawing.Color.Black;
-            this.groupBoxExPrint.GroupPanelColor = System.Drawing.Color.Lavender;
-            this.groupBoxExPrint.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.RoundRectangle;
-            this.groupBoxExPrint.Location = new System.Drawing.Point(13, 10);
-            this.groupBoxExPrint.Name = "groupBoxExPrint";
-            this.groupBoxExPrint.Size = new System.Drawing.Size(841, 72);
-            this.groupBoxExPrint.TabIndex = 0;
-            this.groupBoxExPrint.TabStop = false;
-            this.groupBoxExPrint.Text = "Wydruk";
-            this.groupBoxExPrint.TextBackColor = System.Drawing.Color.WhiteSmoke;
-            this.groupBoxExPrint.TextBorderColor = System.Drawing.Color.Black;
-            // 
-            // radioButtonChart
-            // 
-            this.radioButtonChart.AutoSize = true;
-            this.radioButtonChart.Location = new System.Drawing.Point(25, 35);
-            this.radioButtonChart.Name = "radioButtonChart";
-            this.radioButtonChart.TabIndex = 0;
-            this.radioButtonChart.Text = "Wykres";
-            this.radioButtonChart.UseVisualStyleBackColor = true;
-            // 
-            // radioButtonTable
-            // 
-            this.radioButtonTable.AutoSize = true;
-            this.radioButtonTable.Location = new System.Drawing.Point(200, 35);
-            this.radioButtonTable.Name = "radioButtonTable";
-            this.radioButtonTable.TabIndex = 1;
-            this.radioButtonTable.Text = "Tabela";
-            this.radioButtonTable.UseVisualStyleBackColor = true;
             // 
             // groupBoxEx1
             // 
@@ -374,7 +332,7 @@ namespace Logger
             this.groupBoxEx1.GroupBorderColor = System.Drawing.Color.Black;
             this.groupBoxEx1.GroupPanelColor = System.Drawing.Color.Lavender;
             this.groupBoxEx1.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.RoundRectangle;
-            this.groupBoxEx1.Location = new System.Drawing.Point(13, 92);
+            this.groupBoxEx1.Location = new System.Drawing.Point(13, 10);
             this.groupBoxEx1.Name = "groupBoxEx1";
             this.groupBoxEx1.Size = new System.Drawing.Size(841, 222);
             this.groupBoxEx1.TabIndex = 1;
@@ -465,7 +423,7 @@ namespace Logger
             this.groupBoxEx2.GroupBorderColor = System.Drawing.Color.Black;
             this.groupBoxEx2.GroupPanelColor = System.Drawing.Color.Lavender;
             this.groupBoxEx2.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.RoundRectangle;
-            this.groupBoxEx2.Location = new System.Drawing.Point(13, 324);
+            this.groupBoxEx2.Location = new System.Drawing.Point(13, 242);
             this.groupBoxEx2.Name = "groupBoxEx2";
             this.groupBoxEx2.Size = new System.Drawing.Size(841, 134);
             this.groupBoxEx2.TabIndex = 2;
@@ -499,8 +457,7 @@ namespace Logger
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.AliceBlue;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(867, 511);
-            this.Controls.Add(this.groupBoxExPrint);
+            this.ClientSize = new System.Drawing.Size(867, 429);
             this.Controls.Add(this.groupBoxEx1);
             this.Controls.Add(this.groupBoxEx2);
             this.Controls.Add(this.buttonPreview);
@@ -517,8 +474,6 @@ namespace Logger
             this.Text = "Drukuj";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormPrint_FormClosed);
             this.Load += new System.EventHandler(this.FormPrint_Load);
-            this.groupBoxExPrint.ResumeLayout(false);
-            this.groupBoxExPrint.PerformLayout();
             this.groupBoxEx1.ResumeLayout(false);
             this.groupBoxEx1.PerformLayout();
             this.groupBoxEx2.ResumeLayout(false);
@@ -532,9 +487,6 @@ namespace Logger
         private Button buttonPreview;
         private Button buttonPrint;
         private Button buttonCancel;
-        private GroupBoxEx.GroupBoxEx groupBoxExPrint;
-        private RadioButton radioButtonChart;
-        private RadioButton radioButtonTable;
         private GroupBoxEx.GroupBoxEx groupBoxEx1;
         private CheckBox checkBoxHeader;
         private TextBox textBoxHeader;

@@ -91,8 +91,7 @@ namespace Logger
             //zapisuj dane do rejestru
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\LogSoft"))
             {
-                // A bool with RegistryValueKind.String is stored as "True" or "False", which the
-                // string cast and Convert.ToBoolean in the Load handler read back.
+                // Each bool is stored as its text, "True" or "False", which the Load handler reads back.
                 key.SetValue("FilePdf", radioButtonFilePdf.Checked.ToString(), RegistryValueKind.String);
                 key.SetValue("Filetxt", radioButtonFileTxt.Checked.ToString(), RegistryValueKind.String);
                 key.SetValue("Filecsv", radioButtonFileCsv.Checked.ToString(), RegistryValueKind.String);

@@ -26,7 +26,6 @@ namespace Logger
 			this.spanishToolStripMenuItem = new ToolStripMenuItem();
 			this.toolStripMenuCommands = new ToolStripMenuItem();
 			this.toolStripMenuPorts = new ToolStripMenuItem();
-			this.uSBToolStripMenuItem = new ToolStripMenuItem();
 			this.pomocToolStripMenuItem = new ToolStripMenuItem();
 			this.AboutToolStripMenuItem = new ToolStripMenuItem();
 			this.UpgradeToolStripMenuItem = new ToolStripMenuItem();
@@ -40,7 +39,6 @@ namespace Logger
 			this.toolStripProgressBar = new ToolStripStatusLabel();
 			this.toolStripStatusLabel3 = new ToolStripStatusLabel();
 			this.toolStripStatusLabel2 = new ToolStripStatusLabel();
-			this.toolStripProgressBar1 = new ToolStripProgressBar();
 			this.toolStripSplitButton1 = new ToolStripSplitButton();
 			this.toolStripMenuItemPL = new ToolStripMenuItem();
 			this.toolStripMenuItemEn = new ToolStripMenuItem();
@@ -220,13 +218,6 @@ namespace Logger
 			this.tabTest = new TabPage();
 			this.buttonVersion = new Button();
 			this.buttonDane = new Button();
-			this.panel5 = new Panel();
-			this.label3 = new Label();
-			this.textBox3 = new TextBox();
-			this.panel6 = new Panel();
-			this.label4 = new Label();
-			this.textBox4 = new TextBox();
-			this.button3 = new Button();
 			this.tabLogs = new TabPage();
 			this.treeViewOutput = new TreeView();
 			this.timer1 = new Timer(this.components);
@@ -306,15 +297,9 @@ namespace Logger
 			//
 			// toolStripMenuPorts
 			//
-			this.toolStripMenuPorts.DropDownItems.AddRange(new ToolStripItem[] { this.uSBToolStripMenuItem });
 			this.toolStripMenuPorts.Name = "toolStripMenuPorts";
 			this.toolStripMenuPorts.Text = "Porty";
 			this.toolStripMenuPorts.Visible = false;
-			//
-			// uSBToolStripMenuItem
-			//
-			this.uSBToolStripMenuItem.Name = "uSBToolStripMenuItem";
-			this.uSBToolStripMenuItem.Text = "USB";
 			//
 			// pomocToolStripMenuItem
 			//
@@ -367,7 +352,7 @@ namespace Logger
 			//
 			// statusStrip1
 			//
-			this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripProgressBar, this.toolStripStatusLabel3, this.toolStripStatusLabel2, this.toolStripProgressBar1, this.toolStripSplitButton1 });
+			this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripProgressBar, this.toolStripStatusLabel3, this.toolStripStatusLabel2, this.toolStripSplitButton1 });
 			this.statusStrip1.Name = "statusStrip1";
 			//
 			// toolStripStatusLabel1
@@ -391,11 +376,6 @@ namespace Logger
 			//
 			this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
 			this.toolStripStatusLabel2.Spring = true;
-			//
-			// toolStripProgressBar1
-			//
-			this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-			this.toolStripProgressBar1.Visible = false;
 			//
 			// toolStripSplitButton1
 			//
@@ -1885,8 +1865,6 @@ namespace Logger
 			//
 			this.tabTest.Controls.Add(this.buttonVersion);
 			this.tabTest.Controls.Add(this.buttonDane);
-			this.tabTest.Controls.Add(this.panel5);
-			this.tabTest.Controls.Add(this.panel6);
 			this.tabTest.Name = "tabTest";
 			this.tabTest.Text = "Test";
 			//
@@ -1905,56 +1883,6 @@ namespace Logger
 			this.buttonDane.Size = new Size(140, 28);
 			this.buttonDane.Text = "Dane testowe";
 			this.buttonDane.Click += new EventHandler(this.buttonDane_Click);
-			//
-			// panel5
-			//
-			this.panel5.Controls.Add(this.label3);
-			this.panel5.Controls.Add(this.textBox3);
-			this.panel5.Location = new Point(8, 76);
-			this.panel5.Name = "panel5";
-			this.panel5.Size = new Size(420, 30);
-			//
-			// label3
-			//
-			this.label3.AutoSize = true;
-			this.label3.Location = new Point(3, 6);
-			this.label3.Name = "label3";
-			this.label3.Text = "Wartość:";
-			//
-			// textBox3
-			//
-			this.textBox3.Location = new Point(195, 3);
-			this.textBox3.Name = "textBox3";
-			this.textBox3.Size = new Size(135, 23);
-			//
-			// panel6
-			//
-			this.panel6.Controls.Add(this.label4);
-			this.panel6.Controls.Add(this.textBox4);
-			this.panel6.Controls.Add(this.button3);
-			this.panel6.Location = new Point(8, 108);
-			this.panel6.Name = "panel6";
-			this.panel6.Size = new Size(420, 30);
-			//
-			// label4
-			//
-			this.label4.AutoSize = true;
-			this.label4.Location = new Point(3, 6);
-			this.label4.Name = "label4";
-			this.label4.Text = "Wartość:";
-			//
-			// textBox4
-			//
-			this.textBox4.Location = new Point(195, 3);
-			this.textBox4.Name = "textBox4";
-			this.textBox4.Size = new Size(135, 23);
-			//
-			// button3
-			//
-			this.button3.Location = new Point(335, 1);
-			this.button3.Name = "button3";
-			this.button3.Size = new Size(80, 28);
-			this.button3.Text = "Zmień";
 			//
 			// tabLogs
 			//

@@ -236,6 +236,9 @@ namespace Logger.Tests
         [Fact]
         public void BlocksCarryATextLongerThanOneBlock()
         {
+            // The CRC-16/XMODEM check value.
+            Assert.Equal(0x31C3, cCrc16.CalcCRC2(Encoding.ASCII.GetBytes("123456789"), 0));
+
             string sText = "<tploggerdata>" + new string('x', 300) + "ąę</tploggerdata>";
             byte[][] oBlocks = cSender.PrepareBlock(Encoding.UTF8.GetBytes(sText)).ToArray();
             Assert.Equal(4, oBlocks.Length);   // three data blocks and EOT

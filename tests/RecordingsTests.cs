@@ -30,20 +30,21 @@ namespace Logger.Tests
         }
 
         [Fact]
-        public void LoadDataGivesOnePointPerRecordAndSelectsAllInTheOverview()
+        public void TheChartWindowShowsEveryRecordAndTheRangeInView()
         {
             LoggerFile oFile = Recording(120);
             using (FormChart oForm = new FormChart())
             {
                 oForm.Show();
                 oForm.LoadData(oFile);
-                Chart oChart = MainFormTests.Field<Chart>(oForm, "chart1");
-                Chart oAll = MainFormTests.Field<Chart>(oForm, "chartAll");
-                foreach (Series oSeries in oChart.Series.Concat(oAll.Series).Where(s => s.Enabled))
-                    Assert.Equal(120, oSeries.Points.Count);
-                Assert.Equal(4.02F, oChart.Series["Temp"].Points[2].YValues[0], 5);
-                Assert.Equal(1, oAll.ChartAreas[0].CursorX.SelectionStart);
-                Assert.Equal(120, oAll.ChartAreas[0].CursorX.SelectionEnd);
+                Assert.Equal(120, MainFormTests.Field<DataGridView>(oForm, "dataGridViewData").Rows.Count);
+
+                // Records 11 to 20 zoomed in the main chart.
+                MainFormTests.Field<Chart>(oForm, "chart1").ChartAreas[0].AxisX.ScaleView.Zoom(11, 20);
+                MainFormTests.Call(oForm, "chart1_AxisViewChanged", null, null);
+                DateTime oFrom = oFile.oLogs[10].oDateTime, oTo = oFile.oLogs[19].oDateTime;
+                Assert.Equal("Od: " + oFrom.ToShortDateString() + " " + oFrom.ToLongTimeString(), MainFormTests.Field<ToolStripButton>(oForm, "toolStripButtonMainMin").Text);
+                Assert.Equal("Do: " + oTo.ToShortDateString() + " " + oTo.ToLongTimeString(), MainFormTests.Field<ToolStripButton>(oForm, "toolStripButtonMainMax").Text);
             }
         }
 

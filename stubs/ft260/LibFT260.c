@@ -1,7 +1,8 @@
 /*
  * Stand-in for FTDI's LibFT260.dll (the FT260 USB-HID to UART bridge driver library), which is
- * Windows-only and cannot be had here. Built as libLibFT260.so, it exports every function that
- * src/LibFT260.cs imports; Mono maps DllImport("LibFT260.dll") to it through LD_LIBRARY_PATH.
+ * Windows-only and cannot be had here. Built as libLibFT260.so, it exports the functions of
+ * src/LibFT260.cs that the program calls (Mono binds each import when it is first called); Mono
+ * maps DllImport("LibFT260.dll") to it through LD_LIBRARY_PATH.
  *
  * One FT260 is present while a connection to the logger stand-in's Unix socket (path in the
  * environment variable LOGGER_SOCKET, default /tmp/logger.sock) can be opened or is open. The
@@ -120,20 +121,6 @@ FT260_STATUS FT260_CreateDeviceList(uint32_t *lpdwNumDevs)
 	return FT260_OK;
 }
 
-/* The path is written as UTF-16, as the caller marshals it with CharSet.Unicode. */
-FT260_STATUS FT260_GetDevicePath(uint16_t *pPath, uint32_t uLength, uint32_t uIndex)
-{
-	if (uIndex != 0 || !Present())
-		return FT260_DEVICE_NOT_FOUND;
-	const char *sPath = SocketPath();
-	uint32_t i;
-	for (i = 0; sPath[i] && i + 1 < uLength; i++)
-		pPath[i] = (unsigned char)sPath[i];
-	if (uLength)
-		pPath[i] = 0;
-	return FT260_OK;
-}
-
 FT260_STATUS FT260_GetChipVersion(void *pHandle, uint32_t *lpdwChipVersion)
 {
 	FT260_STATUS eStatus = Check(pHandle);
@@ -184,11 +171,6 @@ FT260_STATUS FT260_UART_Init(void *pHandle)
 	return eStatus;
 }
 
-FT260_STATUS FT260_UART_Reset(void *pHandle)
-{
-	return FT260_UART_Init(pHandle);
-}
-
 FT260_STATUS FT260_UART_SetFlowControl(void *pHandle, int eFlowControl)
 {
 	FT260_STATUS eStatus = Check(pHandle);
@@ -216,14 +198,6 @@ FT260_STATUS FT260_UART_SetDataCharacteristics(void *pHandle, int eDataBits, int
 	oDevice.oConfig.stop_bit = (uint8_t)eStopBits;
 	oDevice.oConfig.parity = (uint8_t)eParity;
 	return FT260_OK;
-}
-
-FT260_STATUS FT260_UART_SetBreakOff(void *pHandle)
-{
-	FT260_STATUS eStatus = Check(pHandle);
-	if (eStatus == FT260_OK)
-		oDevice.oConfig.breaking = 0;
-	return eStatus;
 }
 
 FT260_STATUS FT260_UART_GetConfig(void *pHandle, UartConfig *pUartConfig)

@@ -106,6 +106,8 @@ namespace Logger
             }
             try
             {
+                // Mono's preview leaves its own print controller on the document.
+                printDocument1.PrintController = new StandardPrintController();
                 printDocument1.Print();
                 Close();
             }

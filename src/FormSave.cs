@@ -547,6 +547,7 @@ namespace Logger
             var pdfRenderer = new PdfDocumentRenderer(true) { Document = oDocument };
             pdfRenderer.RenderDocument();
             pdfRenderer.PdfDocument.Save(sPath);
+            oFormWait.Close();
         }
 
         private string Tr(string sTekst)

@@ -152,8 +152,12 @@ namespace Logger
         {
             oDataGridViewData.DataSource = null;
             oFiles.Clear();
+            // The grid is bound to this list again later: Mono's grid would go back to the old
+            // position, past the rows that are left.
+            ((CurrencyManager)oDataGridViewFiles.BindingContext[oFiles]).Refresh();
             oDataGridViewFiles.DataSource = null;
             oTextBoxInfo.Clear();
+            iLastIndex = -1;
         }
         /// <summary>
         /// Null input is ignored. Reset runs only after the XML parses, so malformed XML leaves the

@@ -784,12 +784,12 @@ namespace Logger
 
         private void buttonDane_Click(object sender, EventArgs e)
         {
-            // Fills Logi with 100 random records and charts the first file. The chart form is
+            // Adds a file of 100 random records to Logi and charts it. The chart form is
             // shown before the data is loaded.
-            Logi.GenerateRandomData(100);
+            LoggerFile oFile = Logi.GenerateRandomData(100);
             FormChart oForm = new FormChart();
             oForm.Show();
-            oForm.LoadData(Logi.oFiles[0]);
+            oForm.LoadData(oFile);
         }
         
         private void SaveToolStripMenuItem_Click(object sender, EventArgs e)// zapis konfiguracji do pliku

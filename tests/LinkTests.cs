@@ -128,6 +128,24 @@ namespace Logger.Tests
             Assert.Equal(new DateTime(2025, 11, 3, 8, 0, 0), oLog.oDateTime);
             Assert.Equal(4.25f, oLog.fTemp);
             Assert.Equal(81.5f, oLog.fHum);
+
+            // Test -> Dane testowe charts the 100 random records it adds, not the first recording.
+            DataGridView oFiles = MainFormTests.Field<DataGridView>(F.oForm, "dataGridViewFiles");
+            Assert.Equal(100, (int)F.oForm.Invoke((Func<int>)(() =>
+            {
+                MainFormTests.Call(F.oForm, "buttonDane_Click", null, EventArgs.Empty);
+                using (FormChart oChart = Application.OpenForms.OfType<FormChart>().Last())
+                    return MainFormTests.Field<DataGridView>(oChart, "dataGridViewData").Rows.Count;
+            })));
+
+            // Deleted with the random file selected, Wykres and Zapisz find no file selected, and
+            // Dane testowe adds its file to the emptied list.
+            F.oForm.Invoke((MethodInvoker)(() => oFiles.CurrentCell = oFiles.Rows[3].Cells[0]));
+            cSender.Add_Command("e", "DELETE");
+            Assert.True(F.Wait(() => Logi.oFiles.Count == 0));
+            Assert.Equal(-1, Logi.iLastIndex);
+            F.oForm.Invoke((MethodInvoker)(() => Logi.GenerateRandomData(100)));
+            Assert.Equal(1, Logi.oFiles.Count);
         }
 
         [Fact]

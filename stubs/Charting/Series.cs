@@ -73,9 +73,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			this.oSeries = oSeries;
 		}
 
-		/// <summary>Adds a point; a DateTime X is kept as its OLE automation date.</summary>
+		/// <summary>
+		/// Adds a point; a DateTime X is kept as its OLE automation date, and makes a series whose
+		/// X value type is Auto a DateTime series.
+		/// </summary>
 		public int AddXY(object oX, params object[] aY)
 		{
+			if (oX is DateTime && oSeries.XValueType == ChartValueType.Auto)
+				oSeries.XValueType = ChartValueType.DateTime;
 			double[] aValues = new double[aY.Length];
 			for (int i = 0; i < aY.Length; i++)
 				aValues[i] = Convert.ToDouble(aY[i]);

@@ -152,9 +152,9 @@ namespace Logger
         {
             oDataGridViewData.DataSource = null;
             oFiles.Clear();
-            // The grid is bound to this list again later: Mono's grid would go back to the old
-            // position, past the rows that are left.
-            ((CurrencyManager)oDataGridViewFiles.BindingContext[oFiles]).Refresh();
+            // A new BindingContext: the next binding of this list makes a fresh manager, at its
+            // first row, not at the old position past the rows that are left.
+            oDataGridViewFiles.BindingContext = new BindingContext();
             oDataGridViewFiles.DataSource = null;
             oTextBoxInfo.Clear();
             iLastIndex = -1;

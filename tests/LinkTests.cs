@@ -123,6 +123,8 @@ namespace Logger.Tests
             F.oForm.Invoke((MethodInvoker)Logi.Reset);
             cSender.Add_Command("f", null);
             Assert.True(F.Wait(() => Logi.oFiles.Count == 3));
+            // The first recording is current at once, as if its row had been clicked.
+            Assert.True(F.Wait(() => Logi.iLastIndex == 0));
             // The seed's first record: 4.250 °C, 81.500 %RH at the first recording's start.
             Log oLog = Logi.oFiles[0].oLogs[0];
             Assert.Equal(new DateTime(2025, 11, 3, 8, 0, 0), oLog.oDateTime);

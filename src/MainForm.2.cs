@@ -89,7 +89,9 @@ namespace Logger
 			string version_str = version.Major.ToString() + "." + version.Minor.ToString();
 			this.Text = this.ProductName + " v" + version_str;
 
-            oKomunikacja.Start();
+            // Starts the link from the message loop once Load has returned: under Mono InvokeRequired
+            // is false until the handle's creation returns, and the link's callbacks must go to this thread.
+            BeginInvoke((MethodInvoker)oKomunikacja.Start);
 
             Status(null);
             // uruchomienie sprawdzania aktualizacji po starcie programu

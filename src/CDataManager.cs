@@ -107,11 +107,6 @@ namespace Logger
                 {
                     Control oControl2 = null;
 
-                    // Locked never returns 0, so once set here iLocked stays fixed for later
-                    // siblings and all descendants.
-                    if (iLocked == 0)
-                        iLocked = Locked(oNodeX);
-
                     cControlParameter oControlParameter = FindControl(sKey2);
                     if (oControlParameter == null)
                     {
@@ -127,18 +122,19 @@ namespace Logger
                         oControl.Controls.Add(oControl3);
                     }
 
-                    Analyze_Node(oControl2, oNodeX, sKey2, iLocked);
+                    // A locked node (1) locks all its descendants; below an unlocked one each
+                    // node and var follows its own prop.
+                    Analyze_Node(oControl2, oNodeX, sKey2, iLocked == 1 ? 1 : Locked(oNodeX));
                 }
 
                 else if (sNodeName == "var")
                 {
-                    if (iLocked == 0)
-                        iLocked = Locked(oNodeX);
-
                     cParametr oParametr = FindParametr(sKey2);
                     if (oParametr != null)
                     {
                         oParametr.Refresh(oNodeX);
+                        // A var in a locked node is locked whatever its own prop says
+                        oParametr.bLocked |= iLocked == 1;
                     }
                     else
                     {
@@ -156,6 +152,7 @@ namespace Logger
                             // This runs after bLocked is set, and a subclass Refresh may change it
                             // again (cDateTimeParam clears it on success).
                             oParametr.Refresh(oNodeX);
+                            oParametr.bLocked |= iLocked == 1;
                             oParametrList.Add(oParametr);
 
                             cControlParameter oControlParameter = new cControlParameter(sName);
@@ -276,7 +273,7 @@ namespace Logger
 
 		/// <summary>
 		/// Returns 1 only when the first prop child is named "locked" and holds "t", otherwise 2.
-		/// It never returns 0, which Analyze_Node treats as not yet resolved.
+		/// It never returns 0, which Analyze_Node gets for a group's top level.
 		/// </summary>
 		public static int Locked(XmlNode oNode)
 		{

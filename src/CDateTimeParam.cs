@@ -52,7 +52,7 @@ namespace Logger
 
         public override void Change_Parametr()
         {
-			FormDateTime oFormDateTime = new FormDateTime(this);
+			using FormDateTime oFormDateTime = new FormDateTime(this);
 			oFormDateTime.ShowDialog();
         }
 

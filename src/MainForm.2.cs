@@ -808,7 +808,7 @@ namespace Logger
 
                 // Opened writable so the chosen path can be stored. If the key does not exist, the
                 // last path is neither offered nor saved.
-                RegistryKey oReg = Registry.CurrentUser.OpenSubKey(@"Software\LogSoft", true);
+                using RegistryKey oReg = Registry.CurrentUser.OpenSubKey(@"Software\LogSoft", true);
                 if (oReg != null)
                 {
                     object wartosc = oReg.GetValue("FileNameParameters");
@@ -870,7 +870,7 @@ namespace Logger
                 saveFileDialog1.FilterIndex = 0;
                 saveFileDialog1.FileName = "";
 
-                RegistryKey oReg = Registry.CurrentUser.OpenSubKey(@"Software\LogSoft", true);
+                using RegistryKey oReg = Registry.CurrentUser.OpenSubKey(@"Software\LogSoft", true);
                 if (oReg != null)
                 {
                     object wartosc = oReg.GetValue("FileNameParameters");

@@ -48,7 +48,19 @@ namespace Logger
             // The dialog's maximum length matches the register space, two characters per word.
             FormString oForm = new FormString("Nazwa Loggera", this.oBuforWord.Length * 2, sValue);
 
-            oForm.ShowDialog();
+            if (oForm.ShowDialog() == DialogResult.OK)
+            {
+                // Two characters a word, the high byte first; the zero words after the name end it.
+                for (int i = 0; i < oBuforWord.Length; i++)
+                {
+                    char cLiter1 = i * 2 < oForm.sValue.Length ? oForm.sValue[i * 2] : (char)0;
+                    char cLiter2 = i * 2 + 1 < oForm.sValue.Length ? oForm.sValue[i * 2 + 1] : (char)0;
+                    oBuforWord[i] = (UInt16)(((cLiter1 & 0xff) << 8) | (cLiter2 & 0xff));
+                }
+                WriteToPLC();
+                this.Reset();
+                this.ReadFromPLC();
+            }
         }
     }
 }

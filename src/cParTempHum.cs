@@ -40,9 +40,8 @@ namespace Logger
                 iBcd |= oBuforWord[1];
                 iBcd = iBcd >> 4;
 
-                // Only 14 bits are decoded, so the high bits left over from the temperature word
-                // are ignored.
-                fHum = BCDToDecimal((int)iBcd);
+                // Humidity has 13 bits without a sign; the temperature bits above them are masked off.
+                fHum = BCDToDecimal((int)(iBcd & 0x1fff));
                 sHum = string.Format("{0:0.0}", fHum);
                 bValueHumOk = true;
             }
@@ -258,7 +257,7 @@ namespace Logger
         public override void ChangeParameter()
         {
             FormConvertable oFormat = new FormConvertable("Wilgotność. Dolny próg",
-                -500m, 500m, this.fHum);
+                0m, 199.9m, this.fHum);
 
             if (oFormat.ShowDialog() == DialogResult.OK)
             {
@@ -328,7 +327,7 @@ namespace Logger
         public override void ChangeParameter()
         {
             FormConvertable oFormat = new FormConvertable("Wilgotność. Górny próg",
-                -500m, 500m, this.fHum);
+                0m, 199.9m, this.fHum);
 
             if (oFormat.ShowDialog() == DialogResult.OK)
             {

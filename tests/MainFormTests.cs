@@ -28,7 +28,8 @@ namespace Logger.Tests
             "<node name='logger'><var name='start_time' type='datetime'><year>2026</year><month>3</month><day>24</day><hour>8</hour><min>30</min><sec>0</sec></var>" +
             "<node name='start_triggers'><var name='rtc' type='bool'>f</var><var name='devon' type='bool'>t</var></node>" +
             "<var name='service_date' type='date'><year>2027</year><month>1</month><day>31</day></var></node></node>" +
-            "<node name='status'><node name='logger'><var name='state'><prop name='locked'>t</prop>Running</var></node></node>" +
+            "<node name='status'><node name='logger'><var name='state'><prop name='locked'>t</prop>Running</var></node>" +
+            "<node name='battery'><prop name='locked'>t</prop><var name='level'>80</var></node></node>" +
             "</tploggerdata>";
 
         // The program has one main window: what an earlier test's window left in the static
@@ -155,6 +156,8 @@ namespace Logger.Tests
                 Assert.IsType<FormString>(OpenedDialog(() => cDataManager.FindControl("config/device/name").button_Click(null, null)));
                 Assert.IsType<FormBool>(OpenedDialog(() => cDataManager.FindControl("config/logger/start_triggers/rtc").button_Click(null, null)));
                 Assert.Null(OpenedDialog(() => cDataManager.FindControl("devinfo/device/sn").button_Click(null, null)));
+                // A var in a locked node, after an unlocked sibling node
+                Assert.Null(OpenedDialog(() => cDataManager.FindControl("status/battery/level").button_Click(null, null)));
                 Assert.Null(OpenedDialog(() => cDataManager.FindControl("config/logger/start_time").button_Click(null, null)));
             }
         }

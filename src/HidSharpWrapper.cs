@@ -56,7 +56,8 @@ namespace Logger
         {
 			try
             {
-				byte[] buffer = new List<byte>() { 0xA1, 0x42, 0x80, 0x25 }.ToArray();
+				// The rate follows the request as four bytes, the lowest first.
+				byte[] buffer = new List<byte>() { 0xA1, 0x42, (byte)iBaudRate, (byte)(iBaudRate >> 8), (byte)(iBaudRate >> 16), (byte)(iBaudRate >> 24) }.ToArray();
 
 				oHidStream.SetFeature(buffer, 0, buffer.Length);
             }

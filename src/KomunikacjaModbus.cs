@@ -86,7 +86,7 @@ namespace Logger
                     if (oRamka == null)
                     {
                         if(IsPortOpen())
-                        { if ( !oHidDevice.TryOpen(out oHidStream)) { PortClose(); } }
+                        { oHidStream.Close(); if ( !oHidDevice.TryOpen(out oHidStream)) { PortClose(); } }
                         Thread.Sleep(5);
                         break;
                     }

@@ -335,8 +335,10 @@ namespace Logger
         public void Open()
         {
             // IsOpen probes the chip, so an unplugged device counts as closed here and a new open
-            // is tried.
+            // is tried, once a handle still held is closed.
             if (IsOpen()) return;
+            if (ptrFT260_Handle != IntPtr.Zero)
+                Close();
 
             if (bNoDll) return;  // nie ma dll
 
@@ -381,6 +383,7 @@ namespace Logger
                         bIsOpen = true;
                         break;
                     }
+                    Close();
                 }
             }
 
@@ -397,6 +400,7 @@ namespace Logger
             try
             {
                 FT260_Close(ptrFT260_Handle);
+                ptrFT260_Handle = IntPtr.Zero;
 
             }
 

@@ -153,8 +153,11 @@ namespace Logger
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
-            // Only the device-change codes in WParam are examined. Every message first goes to the
-            // base handler.
+            // Only the device-change codes in WM_DEVICECHANGE's WParam are examined. Every message
+            // first goes to the base handler.
+            const int WM_DEVICECHANGE = 0x0219;
+            if (m.Msg != WM_DEVICECHANGE)
+                return;
             int type = m.WParam.ToInt32();
             const int DBT_DEVICEARRIVAL = 0x8000;
             const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
@@ -232,6 +235,7 @@ namespace Logger
 
                 if (!oFormOdczyt.Visible)
                 {
+                    oFormOdczyt.Dispose();
                     oFormOdczyt = new FormOdczyt();
                     oFormOdczyt.oRamka = oRamka;
                     oFormOdczyt.Text = Tr("Odczyt danych z loggera");
@@ -239,13 +243,14 @@ namespace Logger
                     oFormOdczyt.iMax = 54;
                     if (oRamka.sCommand == "f")
                     {
-                        int start = 1;
-                        int recCount = 100;
-                        int.TryParse(Global.oFreeRecords.oParametr.sValue, out start);
-                        int.TryParse(Global.oRecCnt.oParametr.sValue, out recCount);
-                        // int.TryParse writes 0 on failure, so the initial 1 and 100 survive only
-                        // if the parse succeeds. With start 1 and a record count of 100, the
-                        // progress maximum is 99 * 11 = 1089 blocks.
+                        int start;
+                        int recCount;
+                        if (!int.TryParse(Global.oFreeRecords.oParametr.sValue, out start))
+                            start = 1;
+                        if (!int.TryParse(Global.oRecCnt.oParametr.sValue, out recCount))
+                            recCount = 100;
+                        // A value that does not parse takes its default, 1 or 100. With start 1
+                        // and a record count of 100, the progress maximum is 99 * 11 = 1089 blocks.
                         oFormOdczyt.iMax = (recCount - start) * 11; // tak na prawdę 10.9 bloków na rekord + 10 bloków nagłówka
                     }
                     oFormOdczyt.Show(Owner);

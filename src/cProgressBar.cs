@@ -88,10 +88,10 @@ namespace Logger
         {
             if (GM.bPortOpen == false)
                 return;
-            Pen oPen = new Pen(Color.Brown);
-            Brush oBrushOk = new SolidBrush(Color.Green);
-            Brush oBrushError = new SolidBrush(Color.Red);
-            Brush oBrushTimeout = new SolidBrush(Color.Yellow);
+            using Pen oPen = new Pen(Color.Brown);
+            using Brush oBrushOk = new SolidBrush(Color.Green);
+            using Brush oBrushError = new SolidBrush(Color.Red);
+            using Brush oBrushTimeout = new SolidBrush(Color.Yellow);
             int iRectY = (oRectArea.Height - iRectHeight) / 2;
             Rectangle oRect = new Rectangle(0, iRectY, iRectWidth, iRectHeight);
             foreach (cRamka oObject in oObjectList)

@@ -74,6 +74,17 @@ namespace Logger.Tests
         }
 
         [Fact]
+        public void OnlyDeviceChangeMessagesAreReadForTheirCodes()
+        {
+            using (MainForm oForm = NewMainForm())
+            {
+                // DBT_DEVICEARRIVAL's code in another message, and a WParam over 32 bits
+                Call(oForm, "WndProc", Message.Create(oForm.Handle, 0x0100, (IntPtr)0x8000, IntPtr.Zero));
+                Call(oForm, "WndProc", Message.Create(oForm.Handle, 0, (IntPtr)0x100000000L, IntPtr.Zero));
+            }
+        }
+
+        [Fact]
         public void ConfigurationReachesTheTabsAndTheStatus()
         {
             using (MainForm oForm = ReadConfiguration())

@@ -357,7 +357,8 @@ namespace Logger
                     if (oRamka.sDane != null)    // to znaczy, ze w odpowiedzi mamy już czysty plik XML, bo bufor został już poświecony do odczytu danych
                         textBox1.Text = XElement.Parse(oRamka.sDane).ToString();
                     cDataManager.oXmlReport.LoadXml(oRamka.sResponse);
-                    textBox1.Text = XElement.Parse(oRamka.sResponse.ToString()).ToString();
+                    if (oRamka.sDane == null)
+                        textBox1.Text = XElement.Parse(oRamka.sResponse.ToString()).ToString();
                     cDataManager.oXmlReport.LoadXml(oRamka.sResponse);
                     break;
 

@@ -438,7 +438,7 @@ namespace Logger
 					if (System.IO.File.Exists(textBoxBootFile.Text) && buttonUpdateBootLoader.Enabled == false)
 					{
 						buttonUpdateBootLoader.Enabled = true;
-						textBoxBootLoader.Text += "\r\n" + Tr("Wciśnij przycisk Aktualizuj") + "\r\n";
+						textBoxBootLoader.AppendText("\r\n" + Tr("Wciśnij przycisk Aktualizuj") + "\r\n");
 						textBoxBootLoader.ScrollToCaret();
 					}
 					break;
@@ -455,7 +455,7 @@ namespace Logger
 
 					if (oBootRamka.bResponse_Error == true)
 					{
-						textBoxBootLoader.Text += "\r\n" + Tr("Aktualizacja odrzucona");
+						textBoxBootLoader.AppendText("\r\n" + Tr("Aktualizacja odrzucona"));
 						textBoxBootLoader.ScrollToCaret();
 						oFormOdczyt.Visible = false;
 						eOdpytujState = E_Odpytuj.Boot_End;
@@ -542,11 +542,21 @@ namespace Logger
 
 		/// <summary>
 		/// Reads the whole file into memory and sends it as one "d" frame; a file deleted or locked
-		/// after selection makes ReadAllBytes throw here.
+		/// after selection is reported and nothing is sent.
 		/// </summary>
 		private void buttonUpdateBootLoader_Click(object sender, EventArgs e)
 		{
-			byte[] oBuffer = System.IO.File.ReadAllBytes(textBoxBootFile.Text);
+			byte[] oBuffer;
+			try
+			{
+				oBuffer = System.IO.File.ReadAllBytes(textBoxBootFile.Text);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, Tr("Wystąpił błąd!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				GM.Exception(ex);
+				return;
+			}
 
 			oBootRamka = new cRamka("d", oBuffer);
 

@@ -48,6 +48,10 @@ namespace Logger
             if (oXNode != null)
                 return oXNode.InnerText;
 
+            // Nothing is left after an unknown [name]
+            if (sTekst == "")
+                return sTekst;
+
             char c = sTekst[0];
             if (char.IsLower(c))
             {

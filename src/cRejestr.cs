@@ -99,6 +99,10 @@ namespace Logger
                     return false;
                 }
 
+                // A value never written takes the default
+                if (rk.GetValue(sValue) == null)
+                    return false;
+
                 if (rk.GetValueKind(sValue) != RegistryValueKind.String)
                 {
                     GM.Log("RegistryValueKind is not String", "CheckValueType");

@@ -34,6 +34,8 @@ namespace Logger.Tests
                 }
                 // A named text is found by its name, whatever Polish follows it.
                 Assert.Equal("Logger neodpovídá", Translate.TranslateText("[T3]inny tekst", Translate.eLanguages.CzechRepublic));
+                // An unknown name with no text after it gives no text.
+                Assert.Equal("", Translate.TranslateText("[Nieznany]", Translate.eLanguages.English));
             }
             finally
             {

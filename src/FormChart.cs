@@ -788,6 +788,7 @@ namespace Logger
                 finally
                 {
                     ev.Graphics.Restore(oS);
+                    m.Position = 0;
                     chart1.Serializer.Load(m);
 
                 }
@@ -801,7 +802,7 @@ namespace Logger
                 bChart = true;
             // The range is passed as zero-based row indexes. bChart tells FormPrint that the chart
             // tab is active.
-            FormPrint oPrint = new FormPrint(chart1, oFile, (iMainViewRecordMin - 1), (iMainViewRecordMax - 1), dataGridViewData, bChart);
+            using FormPrint oPrint = new FormPrint(chart1, oFile, (iMainViewRecordMin - 1), (iMainViewRecordMax - 1), dataGridViewData, bChart);
 
             oPrint.ShowDialog();
         }
@@ -921,7 +922,7 @@ namespace Logger
                 iSeek = -(dataGridViewData.DisplayedRowCount(false) / 2);
 
             // If the offset would go above the first row, the target itself becomes the top row.
-            if (iIndex + iSeek > 0)
+            if (iIndex + iSeek >= 0)
                 iIndex += iSeek;
             dataGridViewData.FirstDisplayedScrollingRowIndex = iIndex;
         }

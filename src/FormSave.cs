@@ -420,7 +420,7 @@ namespace Logger
         //generowanie pliku pdf
         public void GeneratePdf(string sPath)
         {
-            FormWait oFormWait = new FormWait();
+            using FormWait oFormWait = new FormWait();
             oFormWait.StartPosition = FormStartPosition.Manual;
             // Centers the wait window over this form. Example: Left 100, Width 880 and a wait
             // width of 300 give X = 100 + 440 - 150 = 390.

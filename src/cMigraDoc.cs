@@ -36,7 +36,7 @@ namespace Logger
             {
                 lastPercentHack = currentPercent;
                 String sPercent = currentPercent + "%";
-                oFormWait.label1.Text = Tr(sWaitText);
+                oFormWait.label1.Text = Tr(sWaitText) + " " + sPercent;
                 oFormWait.Refresh();
             }
         }
@@ -88,7 +88,8 @@ namespace Logger
 
             // A throwaway PDF page is used only to measure Arial 10 line height. The top margin is
             // lines × height + 50 pt. For example, with 3 lines at 11.5 pt the margin is 84.5 pt.
-            XGraphics dummygraphics = XGraphics.FromPdfPage(new PdfDocument().AddPage());
+            using PdfDocument oDummyDocument = new PdfDocument();
+            using XGraphics dummygraphics = XGraphics.FromPdfPage(oDummyDocument.AddPage());
             XSize ssize = dummygraphics.MeasureString("Test", new XFont("Arial", 10));
             // Lines are counted by '\n'. Each "\r\n" contributes one, and the trailing newline
             // adds one extra element.

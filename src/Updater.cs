@@ -28,7 +28,7 @@ namespace Logger
             ApplicationID = "ZallaNo";
             ApplicationAssembly = Assembly.GetExecutingAssembly();
             ApplicationIcon = oMainForm.Icon;
-            UpdateXmlLocation = new Uri("http://www.shop.example/dokumenty/project.xml");
+            UpdateXmlLocation = new Uri("https://www.shop.example/dokumenty/project.xml");
 
             //bgWorker
             bgWorker = new BackgroundWorker();

@@ -95,8 +95,12 @@ namespace Logger
                         MessageBox.Show(Tr("Brak informacji o aktualizacji!"), System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                if (!bSilent)
+                    MessageBox.Show(Tr("Brak informacji o aktualizacji!"), System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                GM.Exception(ex);
+            }
             finally
             {
                 Global.bAktualizacja = false;

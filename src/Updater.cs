@@ -74,7 +74,7 @@ namespace Logger
                     if ((update != null) && (update.IsNewerThan(ApplicationAssembly.GetName().Version)))
                     {
                         //show the update dialog
-                        FormUpdateAccept dialog = new FormUpdateAccept(ApplicationIcon, update, ApplicationAssembly.GetName().Version);
+                        using FormUpdateAccept dialog = new FormUpdateAccept(ApplicationIcon, update, ApplicationAssembly.GetName().Version);
                         DialogResult result = dialog.ShowDialog(oMainForm);
                         if (result == DialogResult.Yes)
                         {
@@ -110,7 +110,7 @@ namespace Logger
         private void DownloadUpdate(UpdateXml update)
         {
             //show the new dialog
-            FormUpdateDownload download = new FormUpdateDownload(update.Uri, update.MD5, ApplicationIcon);
+            using FormUpdateDownload download = new FormUpdateDownload(update.Uri, update.MD5, ApplicationIcon);
             DialogResult result = download.ShowDialog(oMainForm);
             if (result == DialogResult.OK)
             {

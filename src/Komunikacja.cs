@@ -20,7 +20,7 @@ namespace Logger
 
         private MainForm oMainForm;
         private Thread oThread;
-        private bool Terminated;
+        private bool bRunning;
 
         public string sWybranyPort = "USB";
         public E_StatusPort eStatusPort = E_StatusPort.CABLE_USB_DISCONNECTED;
@@ -48,25 +48,24 @@ namespace Logger
         //---------------------------------------------
         public void Start()
         {
-            Terminated = true;
+            bRunning = true;
             oThread.Start();
         }
 
         //---------------------------------------------
         public void Close()
         {
-            Terminated = false;
+            bRunning = false;
             oThread.Join();
         }
 
         //---------------------------------------------
         /// <summary>
-        /// Petla programu: the port is kept open, then one frame is taken and answered. Here the
-        /// flag means "keep running", as in KomunikacjaModbus.
+        /// Petla programu: the port is kept open, then one frame is taken and answered.
         /// </summary>
         private void Execute()
         {
-            while (Terminated)
+            while (bRunning)
             {
                 try
                 {

@@ -12,7 +12,7 @@ namespace Logger
     {
         //Warstwa programów
         private System.Threading.Thread oThread;
-        private bool Terminated;
+        private bool bRunning;
 
         private HidDeviceLoader oHidLoader;
         private HidDevice oHidDevice;
@@ -40,9 +40,7 @@ namespace Logger
         /// </summary>
         private void Execute()
         {
-            // Here the flag means "keep running": Start sets it to true and Close sets it to
-            // false.
-            while (Terminated)
+            while (bRunning)
             {
                 try
                 {
@@ -272,13 +270,13 @@ namespace Logger
 
         public void Start()
         {
-            Terminated = true;
+            bRunning = true;
             oThread.Start();
         }
 
         public void Close()
         {
-            Terminated = false;
+            bRunning = false;
             oThread.Join();
         }
     }

@@ -17,7 +17,7 @@ namespace Logger
         private IContainer components = null;
         private Button buttonCancel;
         private Button buttonSave;
-        private GroupBoxEx.GroupBoxEx groupBoxExLedMode;
+        private GroupBoxEx.GroupBoxEx groupBoxExBool;
         private RadioButton radioButtonTrue;
         private RadioButton radioButtonFalse;
         private Label label1;
@@ -82,11 +82,11 @@ namespace Logger
         {
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonSave = new System.Windows.Forms.Button();
-            this.groupBoxExLedMode = new GroupBoxEx.GroupBoxEx();
+            this.groupBoxExBool = new GroupBoxEx.GroupBoxEx();
             this.radioButtonTrue = new System.Windows.Forms.RadioButton();
             this.radioButtonFalse = new System.Windows.Forms.RadioButton();
             this.label1 = new System.Windows.Forms.Label();
-            this.groupBoxExLedMode.SuspendLayout();
+            this.groupBoxExBool.SuspendLayout();
             this.SuspendLayout();
             // 
             // buttonCancel
@@ -112,32 +112,32 @@ namespace Logger
             this.buttonSave.UseVisualStyleBackColor = true;
             this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
-            // groupBoxExLedMode
+            // groupBoxExBool
             // 
-            this.groupBoxExLedMode.BackgroundPanelImage = null;
-            this.groupBoxExLedMode.Border_Width = 2;
-            this.groupBoxExLedMode.CaptionVisible = false;
-            this.groupBoxExLedMode.Controls.Add(this.radioButtonTrue);
-            this.groupBoxExLedMode.Controls.Add(this.radioButtonFalse);
-            this.groupBoxExLedMode.Controls.Add(this.label1);
-            this.groupBoxExLedMode.CornerRadius = 20;
-            this.groupBoxExLedMode.Dock = System.Windows.Forms.DockStyle.Top;
-            this.groupBoxExLedMode.DrawGroupBorder = true;
-            this.groupBoxExLedMode.DropShadowVisible = false;
-            this.groupBoxExLedMode.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.groupBoxExLedMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.groupBoxExLedMode.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            this.groupBoxExLedMode.GroupBorderColor = System.Drawing.Color.Black;
-            this.groupBoxExLedMode.GroupPanelColor = System.Drawing.Color.Lavender;
-            this.groupBoxExLedMode.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.Rounded;
-            this.groupBoxExLedMode.Location = new System.Drawing.Point(10, 10);
-            this.groupBoxExLedMode.Name = "groupBoxExLedMode";
-            this.groupBoxExLedMode.Size = new System.Drawing.Size(454, 74);
-            this.groupBoxExLedMode.TabIndex = 43;
-            this.groupBoxExLedMode.TabStop = false;
-            this.groupBoxExLedMode.Text = "Dioda LED";
-            this.groupBoxExLedMode.TextBackColor = System.Drawing.Color.WhiteSmoke;
-            this.groupBoxExLedMode.TextBorderColor = System.Drawing.Color.Black;
+            this.groupBoxExBool.BackgroundPanelImage = null;
+            this.groupBoxExBool.Border_Width = 2;
+            this.groupBoxExBool.CaptionVisible = false;
+            this.groupBoxExBool.Controls.Add(this.radioButtonTrue);
+            this.groupBoxExBool.Controls.Add(this.radioButtonFalse);
+            this.groupBoxExBool.Controls.Add(this.label1);
+            this.groupBoxExBool.CornerRadius = 20;
+            this.groupBoxExBool.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupBoxExBool.DrawGroupBorder = true;
+            this.groupBoxExBool.DropShadowVisible = false;
+            this.groupBoxExBool.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.groupBoxExBool.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.groupBoxExBool.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
+            this.groupBoxExBool.GroupBorderColor = System.Drawing.Color.Black;
+            this.groupBoxExBool.GroupPanelColor = System.Drawing.Color.Lavender;
+            this.groupBoxExBool.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.Rounded;
+            this.groupBoxExBool.Location = new System.Drawing.Point(10, 10);
+            this.groupBoxExBool.Name = "groupBoxExBool";
+            this.groupBoxExBool.Size = new System.Drawing.Size(454, 74);
+            this.groupBoxExBool.TabIndex = 43;
+            this.groupBoxExBool.TabStop = false;
+            this.groupBoxExBool.Text = "Dioda LED";
+            this.groupBoxExBool.TextBackColor = System.Drawing.Color.WhiteSmoke;
+            this.groupBoxExBool.TextBorderColor = System.Drawing.Color.Black;
             // 
             // radioButtonTrue
             // 
@@ -184,7 +184,7 @@ namespace Logger
             this.BackColor = System.Drawing.Color.Lavender;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(474, 149);
-            this.Controls.Add(this.groupBoxExLedMode);
+            this.Controls.Add(this.groupBoxExBool);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonSave);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -197,8 +197,8 @@ namespace Logger
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Parametr";
-            this.groupBoxExLedMode.ResumeLayout(false);
-            this.groupBoxExLedMode.PerformLayout();
+            this.groupBoxExBool.ResumeLayout(false);
+            this.groupBoxExBool.PerformLayout();
             this.ResumeLayout(false);
         }
     }

@@ -16,7 +16,7 @@ namespace Logger
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Button buttonSave;
-        private GroupBoxEx.GroupBoxEx groupBoxExLedMode;
+        private GroupBoxEx.GroupBoxEx groupBoxExString;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Label label1;
 
@@ -89,10 +89,10 @@ namespace Logger
         {
             buttonCancel = new Button();
             buttonSave = new Button();
-            groupBoxExLedMode = new GroupBoxEx.GroupBoxEx();
+            groupBoxExString = new GroupBoxEx.GroupBoxEx();
             textBox1 = new TextBox();
             label1 = new Label();
-            groupBoxExLedMode.SuspendLayout();
+            groupBoxExString.SuspendLayout();
             SuspendLayout();
             // 
             // buttonCancel
@@ -118,31 +118,31 @@ namespace Logger
             buttonSave.UseVisualStyleBackColor = true;
             buttonSave.Click += buttonSave_Click;
             // 
-            // groupBoxExLedMode
+            // groupBoxExString
             // 
-            groupBoxExLedMode.BackgroundPanelImage = null;
-            groupBoxExLedMode.Border_Width = 2;
-            groupBoxExLedMode.CaptionVisible = false;
-            groupBoxExLedMode.Controls.Add(textBox1);
-            groupBoxExLedMode.Controls.Add(label1);
-            groupBoxExLedMode.CornerRadius = 20;
-            groupBoxExLedMode.Dock = DockStyle.Top;
-            groupBoxExLedMode.DrawGroupBorder = true;
-            groupBoxExLedMode.DropShadowVisible = false;
-            groupBoxExLedMode.FlatStyle = FlatStyle.Flat;
-            groupBoxExLedMode.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Bold, GraphicsUnit.Point, 238);
-            groupBoxExLedMode.ForeColor = Color.FromArgb(0, 0, 192);
-            groupBoxExLedMode.GroupBorderColor = Color.Black;
-            groupBoxExLedMode.GroupPanelColor = Color.Lavender;
-            groupBoxExLedMode.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.Shape3;
-            groupBoxExLedMode.Location = new Point(10, 10);
-            groupBoxExLedMode.Name = "groupBoxExLedMode";
-            groupBoxExLedMode.Size = new Size(575, 74);
-            groupBoxExLedMode.TabIndex = 46;
-            groupBoxExLedMode.TabStop = false;
-            groupBoxExLedMode.Text = "Dioda LED";
-            groupBoxExLedMode.TextBackColor = Color.WhiteSmoke;
-            groupBoxExLedMode.TextBorderColor = Color.Black;
+            groupBoxExString.BackgroundPanelImage = null;
+            groupBoxExString.Border_Width = 2;
+            groupBoxExString.CaptionVisible = false;
+            groupBoxExString.Controls.Add(textBox1);
+            groupBoxExString.Controls.Add(label1);
+            groupBoxExString.CornerRadius = 20;
+            groupBoxExString.Dock = DockStyle.Top;
+            groupBoxExString.DrawGroupBorder = true;
+            groupBoxExString.DropShadowVisible = false;
+            groupBoxExString.FlatStyle = FlatStyle.Flat;
+            groupBoxExString.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Bold, GraphicsUnit.Point, 238);
+            groupBoxExString.ForeColor = Color.FromArgb(0, 0, 192);
+            groupBoxExString.GroupBorderColor = Color.Black;
+            groupBoxExString.GroupPanelColor = Color.Lavender;
+            groupBoxExString.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.Shape3;
+            groupBoxExString.Location = new Point(10, 10);
+            groupBoxExString.Name = "groupBoxExString";
+            groupBoxExString.Size = new Size(575, 74);
+            groupBoxExString.TabIndex = 46;
+            groupBoxExString.TabStop = false;
+            groupBoxExString.Text = "Dioda LED";
+            groupBoxExString.TextBackColor = Color.WhiteSmoke;
+            groupBoxExString.TextBorderColor = Color.Black;
             // 
             // textBox1
             // 
@@ -172,7 +172,7 @@ namespace Logger
             BackColor = Color.Lavender;
             CancelButton = buttonCancel;
             ClientSize = new Size(595, 147);
-            Controls.Add(groupBoxExLedMode);
+            Controls.Add(groupBoxExString);
             Controls.Add(buttonCancel);
             Controls.Add(buttonSave);
             FormBorderStyle = FormBorderStyle.Fixed3D;
@@ -186,8 +186,8 @@ namespace Logger
             StartPosition = FormStartPosition.CenterParent;
             Text = "Parametr";
             Activated += FormString_Activated;
-            groupBoxExLedMode.ResumeLayout(false);
-            groupBoxExLedMode.PerformLayout();
+            groupBoxExString.ResumeLayout(false);
+            groupBoxExString.PerformLayout();
             ResumeLayout(false);
         }
     }

@@ -45,7 +45,7 @@ namespace Logger
 		private System.ComponentModel.IContainer components = null;
 		private Button buttonCancel;
 		private Button buttonSave;
-		private GroupBoxEx.GroupBoxEx groupBoxExLedMode;
+		private GroupBoxEx.GroupBoxEx groupBoxExDate;
 		private DateTimePicker datePicker;
 		private Label label1;
 		//---------------------------------------------
@@ -124,10 +124,10 @@ namespace Logger
 		{
 			this.buttonCancel = new Button();
 			this.buttonSave = new Button();
-			this.groupBoxExLedMode = new GroupBoxEx.GroupBoxEx();
+			this.groupBoxExDate = new GroupBoxEx.GroupBoxEx();
 			this.datePicker = new DateTimePicker();
 			this.label1 = new Label();
-			this.groupBoxExLedMode.SuspendLayout();
+			this.groupBoxExDate.SuspendLayout();
 			this.SuspendLayout();
 			//
 			// buttonCancel
@@ -155,31 +155,31 @@ namespace Logger
 			this.buttonSave.UseVisualStyleBackColor = true;
 			this.buttonSave.Click += new EventHandler(this.buttonSave_Click);
 			//
-			// groupBoxExLedMode
+			// groupBoxExDate
 			//
-			this.groupBoxExLedMode.BackgroundPanelImage = null;
-			this.groupBoxExLedMode.Border_Width = 2;
-			this.groupBoxExLedMode.CaptionVisible = false;
-			this.groupBoxExLedMode.Controls.Add(this.datePicker);
-			this.groupBoxExLedMode.Controls.Add(this.label1);
-			this.groupBoxExLedMode.CornerRadius = 20;
-			this.groupBoxExLedMode.Dock = DockStyle.Top;
-			this.groupBoxExLedMode.DrawGroupBorder = true;
-			this.groupBoxExLedMode.DropShadowVisible = false;
-			this.groupBoxExLedMode.FlatStyle = FlatStyle.Flat;
-			this.groupBoxExLedMode.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
-			this.groupBoxExLedMode.ForeColor = Color.FromArgb(0, 0, 192);
-			this.groupBoxExLedMode.GroupBorderColor = Color.Black;
-			this.groupBoxExLedMode.GroupPanelColor = Color.Lavender;
-			this.groupBoxExLedMode.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.Square;
-			this.groupBoxExLedMode.Location = new Point(10, 10);
-			this.groupBoxExLedMode.Name = "groupBoxExLedMode";
-			this.groupBoxExLedMode.Size = new Size(381, 74);
-			this.groupBoxExLedMode.TabIndex = 45;
-			this.groupBoxExLedMode.TabStop = false;
-			this.groupBoxExLedMode.Text = "Dioda LED";
-			this.groupBoxExLedMode.TextBackColor = Color.WhiteSmoke;
-			this.groupBoxExLedMode.TextBorderColor = Color.Black;
+			this.groupBoxExDate.BackgroundPanelImage = null;
+			this.groupBoxExDate.Border_Width = 2;
+			this.groupBoxExDate.CaptionVisible = false;
+			this.groupBoxExDate.Controls.Add(this.datePicker);
+			this.groupBoxExDate.Controls.Add(this.label1);
+			this.groupBoxExDate.CornerRadius = 20;
+			this.groupBoxExDate.Dock = DockStyle.Top;
+			this.groupBoxExDate.DrawGroupBorder = true;
+			this.groupBoxExDate.DropShadowVisible = false;
+			this.groupBoxExDate.FlatStyle = FlatStyle.Flat;
+			this.groupBoxExDate.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
+			this.groupBoxExDate.ForeColor = Color.FromArgb(0, 0, 192);
+			this.groupBoxExDate.GroupBorderColor = Color.Black;
+			this.groupBoxExDate.GroupPanelColor = Color.Lavender;
+			this.groupBoxExDate.GroupPanelShape = GroupBoxEx.GroupBoxEx.PanelType.Square;
+			this.groupBoxExDate.Location = new Point(10, 10);
+			this.groupBoxExDate.Name = "groupBoxExDate";
+			this.groupBoxExDate.Size = new Size(381, 74);
+			this.groupBoxExDate.TabIndex = 45;
+			this.groupBoxExDate.TabStop = false;
+			this.groupBoxExDate.Text = "Dioda LED";
+			this.groupBoxExDate.TextBackColor = Color.WhiteSmoke;
+			this.groupBoxExDate.TextBorderColor = Color.Black;
 			//
 			// datePicker
 			//
@@ -209,7 +209,7 @@ namespace Logger
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.Lavender;
 			this.ClientSize = new Size(401, 149);
-			this.Controls.Add(this.groupBoxExLedMode);
+			this.Controls.Add(this.groupBoxExDate);
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonSave);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -222,8 +222,8 @@ namespace Logger
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Parametr";
-			this.groupBoxExLedMode.ResumeLayout(false);
-			this.groupBoxExLedMode.PerformLayout();
+			this.groupBoxExDate.ResumeLayout(false);
+			this.groupBoxExDate.PerformLayout();
 			this.ResumeLayout(false);
 		}
 	}

@@ -92,7 +92,7 @@ namespace Logger
 		/// </summary>
 		void buttonSave_Click(object sender, EventArgs e)
 		{
-			bool bSource = false;
+			bool bSent = false;
 			
 			// The date comes from datePicker and the time from timePicker; milliseconds are
 			// dropped.
@@ -104,7 +104,7 @@ namespace Logger
 			{
 				System.Xml.XmlNode oNewXml = oDateTimeParam.Get_XML(oDT);
 				cSender.Add_Command(new cRamka("s", oNewXml.OuterXml ));
-				bSource = true;
+				bSent = true;
 				
 			}
 
@@ -116,7 +116,7 @@ namespace Logger
 			if ( oBooleanEnableTimeParam != null && ( sValue != oBooleanEnableTimeParam.oNodeVar.InnerText ) )
 			{
 				cSender.ChangeParametr(oBooleanEnableTimeParam.oNodeVar, sValue, false );
-				bSource = true;
+				bSent = true;
 			}
 			
 			sValue = "t";
@@ -126,11 +126,11 @@ namespace Logger
 			if ( oBooleanEnableButtonParam != null && ( sValue != oBooleanEnableButtonParam.oNodeVar.InnerText ) )
 			{
 				cSender.ChangeParametr(oBooleanEnableButtonParam.oNodeVar, sValue, false );
-				bSource = true;
+				bSent = true;
 			}
 			
 			
-			if ( bSource == true )
+			if ( bSent == true )
 			{
 				// Sent once after all changes, and only when at least one command was queued.
 				cSender.Add_Command("a", "");

@@ -869,32 +869,32 @@ namespace Logger
             FormDownload oFormDownload = new FormDownload();
             try
             {
-                OpenFileDialog saveFileDialog1 = new OpenFileDialog();
-                saveFileDialog1.Title = Tr("Odczytaj parametry z pliku");
-                saveFileDialog1.Filter = "xml files|*.xml|All files (*.*)|*.*";
-                saveFileDialog1.RestoreDirectory = true;
-                saveFileDialog1.FilterIndex = 0;
-                saveFileDialog1.FileName = "";
+                OpenFileDialog openFileDialog1 = new OpenFileDialog();
+                openFileDialog1.Title = Tr("Odczytaj parametry z pliku");
+                openFileDialog1.Filter = "xml files|*.xml|All files (*.*)|*.*";
+                openFileDialog1.RestoreDirectory = true;
+                openFileDialog1.FilterIndex = 0;
+                openFileDialog1.FileName = "";
 
                 using RegistryKey oReg = Registry.CurrentUser.OpenSubKey(@"Software\LogSoft", true);
                 if (oReg != null)
                 {
                     object wartosc = oReg.GetValue("FileNameParameters");
                     if (wartosc != null)
-                        saveFileDialog1.FileName = (string)wartosc;
+                        openFileDialog1.FileName = (string)wartosc;
                 }
 
                 // A cancelled dialog sends nothing to the logger and leaves the stored path
                 // unchanged.
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     if (oReg != null)
-                        oReg.SetValue("FileNameParameters", saveFileDialog1.FileName, RegistryValueKind.String);
+                        oReg.SetValue("FileNameParameters", openFileDialog1.FileName, RegistryValueKind.String);
 
                     XmlDocument oXmlDoc;
                     oXmlDoc = new XmlDocument();
 
-                    oXmlDoc.Load(saveFileDialog1.FileName);
+                    oXmlDoc.Load(openFileDialog1.FileName);
 
                     // This selects the tploggerdata elements that contain at least one of the
                     // listed config vars, not the vars themselves. A file with none of them yields

@@ -77,7 +77,7 @@ namespace Logger
         private ContextMenuStrip contextMenuStripTableChart;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem BeginChartToolStripMenuItem;
-        private ToolStripMenuItem EndChartgToolStripMenuItem;
+        private ToolStripMenuItem EndChartToolStripMenuItem;
         private ToolStrip toolStrip3;
         private ToolStripButton toolStripButtonAllMin;
         private ToolStripButton toolStripButtonAllMax;
@@ -102,8 +102,8 @@ namespace Logger
         {
             InitializeComponent();
             dataGridViewData.RowPrePaint += dataGridViewData_RowPrePaint;
-            chart1.MouseWheel += new MouseEventHandler(this.chart_MouseWheel2);
-            chartAll.MouseWheel += new MouseEventHandler(this.chart_MouseWheel2);
+            chart1.MouseWheel += new MouseEventHandler(this.chart_MouseWheel);
+            chartAll.MouseWheel += new MouseEventHandler(this.chart_MouseWheel);
 
             oChartArea = chart1.ChartAreas["ChartArea1"];
             oChartAreaAll = chartAll.ChartAreas["ChartArea1"];
@@ -403,17 +403,16 @@ namespace Logger
                 // This is the pixel delta since the previous move event, not since the press,
                 // because iAllMouseBeginPoz is reset below on every move.
                 double difference = (e.X - iAllMouseBeginPoz);
-                float iPosNew, iSizeNew;
+                float iPosNew, iEndNew;
                 if (bAllMoveLeftEdge)
                 {
-                    // iSizeNew holds the end pixel of the selection, not a width. Dragging the
-                    // left edge keeps the end fixed, dragging the right edge keeps the start
-                    // fixed, and a middle drag moves both.
-                    iSizeNew = (float)(fSelectionEnd);
+                    // Dragging the left edge keeps the end fixed, dragging the right edge keeps
+                    // the start fixed, and a middle drag moves both.
+                    iEndNew = (float)(fSelectionEnd);
                 }
                 else
                 {
-                    iSizeNew = (float)(fSelectionEnd + difference);
+                    iEndNew = (float)(fSelectionEnd + difference);
                 }
                 if (bAllMoveRightEdge)
                 {
@@ -428,16 +427,16 @@ namespace Logger
 
                 // When the dragged start passes the end, the edge flags are swapped, so the drag
                 // carries on with the opposite edge instead of inverting the selection.
-                if (iPosNew > iSizeNew)
+                if (iPosNew > iEndNew)
                 {
-                    iPosNew = (float)iSizeNew;
+                    iPosNew = iEndNew;
                     bool bT = bAllMoveLeftEdge;
                     bAllMoveLeftEdge = bAllMoveRightEdge;
                     bAllMoveRightEdge = bT;
                 }
 
                 iAllMouseBeginPoz = e.X;
-                oChartAreaAll.CursorX.SetSelectionPixelPosition(new PointF(iPosNew, 0), new PointF(iSizeNew, 0), true);
+                oChartAreaAll.CursorX.SetSelectionPixelPosition(new PointF(iPosNew, 0), new PointF(iEndNew, 0), true);
                 chartAll_SelectionRangeChanged();
             }
             else if (bAllMouseLeftDown)
@@ -734,7 +733,7 @@ namespace Logger
         /// <summary>
         /// The wheel zooms the main view from either chart, one 10% step per event.
         /// </summary>
-        private void chart_MouseWheel2(object sender, MouseEventArgs e)
+        private void chart_MouseWheel(object sender, MouseEventArgs e)
         {
 
             if (e.Delta > 0)
@@ -837,11 +836,11 @@ namespace Logger
             int iBegin = oR.Index + 1;
             int iSize = iBegin - iMainViewRecordMin;
             // If the chosen begin row lies after the current end, it is applied as the new end
-            // instead. EndChartgToolStripMenuItem_Click will not call back here, because its row
+            // instead. EndChartToolStripMenuItem_Click will not call back here, because its row
             // then cannot be before the start.
             if (iBegin > iEnd)
             {
-                EndChartgToolStripMenuItem_Click(sender, e);
+                EndChartToolStripMenuItem_Click(sender, e);
                 return;
             }
 
@@ -854,7 +853,7 @@ namespace Logger
 
         }
 
-        private void EndChartgToolStripMenuItem_Click(object sender, EventArgs e)
+        private void EndChartToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridViewRow oR = dataGridViewData.CurrentRow;
             int iEnd = oR.Index + 1;
@@ -1114,7 +1113,7 @@ namespace Logger
             contextMenuStripTableChart = new System.Windows.Forms.ContextMenuStrip(components);
             toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             BeginChartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            EndChartgToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            EndChartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStrip3 = new System.Windows.Forms.ToolStrip();
             toolStripButtonAllMin = new System.Windows.Forms.ToolStripButton();
             toolStripButtonAllMax = new System.Windows.Forms.ToolStripButton();
@@ -1668,7 +1667,7 @@ namespace Logger
             // contextMenuStripTableChart
             // 
             contextMenuStripTableChart.ImageScalingSize = new System.Drawing.Size(20, 20);
-            contextMenuStripTableChart.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripSeparator3, BeginChartToolStripMenuItem, EndChartgToolStripMenuItem });
+            contextMenuStripTableChart.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { toolStripSeparator3, BeginChartToolStripMenuItem, EndChartToolStripMenuItem });
             contextMenuStripTableChart.Name = "contextMenuStripTableChart";
             contextMenuStripTableChart.Size = new System.Drawing.Size(239, 58);
             contextMenuStripTableChart.Opened += contextMenuStripTableChart_Opened;
@@ -1685,12 +1684,12 @@ namespace Logger
             BeginChartToolStripMenuItem.Text = "Ustaw początek wykresu";
             BeginChartToolStripMenuItem.Click += BeginChartToolStripMenuItem_Click;
             // 
-            // EndChartgToolStripMenuItem
+            // EndChartToolStripMenuItem
             // 
-            EndChartgToolStripMenuItem.Name = "EndChartgToolStripMenuItem";
-            EndChartgToolStripMenuItem.Size = new System.Drawing.Size(238, 24);
-            EndChartgToolStripMenuItem.Text = "Ustaw koniec wykresu";
-            EndChartgToolStripMenuItem.Click += EndChartgToolStripMenuItem_Click;
+            EndChartToolStripMenuItem.Name = "EndChartToolStripMenuItem";
+            EndChartToolStripMenuItem.Size = new System.Drawing.Size(238, 24);
+            EndChartToolStripMenuItem.Text = "Ustaw koniec wykresu";
+            EndChartToolStripMenuItem.Click += EndChartToolStripMenuItem_Click;
             // 
             // toolStrip3
             // 

@@ -54,8 +54,8 @@ namespace Logger
         private void FormSave_Load(object sender, EventArgs e)
         {
             // CreateSubKey opens the key or creates it, so the first run reads every default. The
-            // names must match those written in FormClosed2, including the lowercase "Filetxt" and
-            // "Filecsv".
+            // names must match those written in FormSave_FormClosed, including the lowercase
+            // "Filetxt" and "Filecsv".
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\LogSoft"))
             {
                 //odczytuj dane z rejestru
@@ -86,7 +86,7 @@ namespace Logger
             checkBox_CheckedChanged(null, null);
         }
 
-        private void FormClosed2(object sender, FormClosedEventArgs e)
+        private void FormSave_FormClosed(object sender, FormClosedEventArgs e)
         {
             //zapisuj dane do rejestru
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\LogSoft"))
@@ -459,8 +459,8 @@ namespace Logger
             // Environment.NewLine contains '\n', so the part count is the number of newlines plus
             // one. Example: 9 parts with a 12 pt line height give a top margin of 108 + 50 = 158
             // pt.
-            int iHeaderLiness = GenerateHeader().Split(new char[] { '\n' }).Length;
-            oSection.PageSetup.TopMargin = (oSize.Height * iHeaderLiness) + 50;
+            int iHeaderLines = GenerateHeader().Split(new char[] { '\n' }).Length;
+            oSection.PageSetup.TopMargin = (oSize.Height * iHeaderLines) + 50;
 
             Table oTable = oSection.AddTable();
             oTable.Borders.Width = 0.4;
@@ -537,10 +537,10 @@ namespace Logger
             oFooter.AddText("/");
             oFooter.AddNumPagesField();
 
-            int iFooterLiness = GenerateFooter().Split(new char[] { '\n' }).Length;
+            int iFooterLines = GenerateFooter().Split(new char[] { '\n' }).Length;
             // Uses the same rule as the top margin. A one-line footer has 2 parts, so the margin
             // is 2 × height + 43.
-            oSection.PageSetup.BottomMargin = (oSize.Height * iFooterLiness) + 43;
+            oSection.PageSetup.BottomMargin = (oSize.Height * iFooterLines) + 43;
 
             // The argument true selects Unicode output, so the Polish letters in the labels
             // render.
@@ -925,7 +925,7 @@ namespace Logger
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Zapisz do pliku";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormClosed2);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSave_FormClosed);
             this.Load += new System.EventHandler(this.FormSave_Load);
             this.groupBoxExName.ResumeLayout(false);
             this.groupBoxExName.PerformLayout();

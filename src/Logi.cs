@@ -80,8 +80,8 @@ namespace Logger
         public string sHum { get { return Global.Humidity_To_String(fHum); } }
         public override string ToString()
         {
-            // Arguments 1 and 1 both format the same DateTime, once as a short date and once as a
-            // long time. For example, count 7 gives "0007" left-aligned in 10 characters.
+            // Argument 1 is formatted twice, once as a short date and once as a long time. For
+            // example, count 7 gives "0007" left-aligned in 10 characters.
             String sLog = string.Format("{0, -10:0000}{1,-14:d}{1,-19:T}", iCount, oDateTime);
             if (bSensor0)
                 sLog += string.Format("{0,-10:0.00}", fTemp);
@@ -288,8 +288,8 @@ namespace Logger
         {
             List<Log> oLogs = new List<Log>();
             DateTime oTime = new DateTime(oStartDateTime.Ticks);
-            bool bSensors1 = Convert.ToBoolean(iSensors & 0x1);
-            bool bSensors2 = Convert.ToBoolean(iSensors & 0x2);
+            bool bSensorTemp = Convert.ToBoolean(iSensors & 0x1);
+            bool bSensorHum = Convert.ToBoolean(iSensors & 0x2);
             byte[] b = Convert.FromBase64String(oFileNode["data"].InnerText);
             int iCount = 1;
             for (int i = 0; i < b.Length; i += 4)
@@ -297,23 +297,23 @@ namespace Logger
                 Array.Reverse(b, i, 4);
                 int t = BitConverter.ToInt32(b, i);
                 int h = 0;
-                if (bSensors2 && i + 4 < b.Length)
+                if (bSensorHum && i + 4 < b.Length)
                 {
                     i += 4;
                     Array.Reverse(b, i, 4);
                     h = BitConverter.ToInt32(b, i);
                 }
                 Log oLog = new Log();
-                oLog.bSensor0 = bSensors1;
-                oLog.bSensor1 = bSensors2;
+                oLog.bSensor0 = bSensorTemp;
+                oLog.bSensor1 = bSensorHum;
                 oLog.iCount = iCount++;
                 // The first record is stamped at the start time, and each following record one
                 // interval later.
                 oLog.oDateTime = oTime;
                 oTime += oTimeSpan;
-                if (bSensors1)
+                if (bSensorTemp)
                     oLog.fTemp = t / 1000f;
-                if (bSensors2)
+                if (bSensorHum)
                     oLog.fHum = h / 1000f;
                 oLogs.Add(oLog);
             }

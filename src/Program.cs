@@ -79,7 +79,7 @@ namespace Logger
 			// Pop yields the outermost ancestor, so the rebuilt path starts at the root. If
 			// oNodeVar is null, the stack is empty and Pop throws InvalidOperationException.
 			System.Xml.XmlNode oNewNode = oNewDocument.ImportNode(oNodeStack.Pop(), false);
-			System.Xml.XmlNode oNewNode1 = oNewNode;
+			System.Xml.XmlNode oRootNode = oNewNode;
 			// A Stack enumerates in pop order, so each remaining copy is nested under the previous
 			// one, ending at the copy of oNodeVar.
 			foreach (System.Xml.XmlNode oNode2 in oNodeStack)
@@ -101,7 +101,7 @@ namespace Logger
 			nodeDate.InnerText = this.datePicker.Value.Day.ToString();
 			oNewNode.AppendChild(nodeDate);
 			//
-			cSender.Add_Command(new cRamka("s", oNewNode1.OuterXml)
+			cSender.Add_Command(new cRamka("s", oRootNode.OuterXml)
 			{
 				delResponseError = delegate (cRamka oRamka2)
 				{

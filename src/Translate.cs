@@ -22,7 +22,6 @@ namespace Logger
         {
             oXmlDocument = new XmlDocument();
             oXmlDocument.LoadXml(Resources.Lang);
-            XmlNode oXNode = oXmlDocument.SelectSingleNode("//records/record[@name='Plik']/PL");
         }
 
 
@@ -238,10 +237,10 @@ namespace Logger
                 ComboBox oComboBox = (ComboBox)oObject;
                 for (int i = 0; i < oComboBox.Items.Count; i++)
                 {
-                    object oSui = oComboBox.Items[i];
-                    if (oSui is string)
+                    object oItem = oComboBox.Items[i];
+                    if (oItem is string)
                     {
-                        string sText = TranslateText((string)oSui, eLangTo, eLangFrom);
+                        string sText = TranslateText((string)oItem, eLangTo, eLangFrom);
                         oComboBox.Items[i] = sText;
                     }
                 }
@@ -278,9 +277,9 @@ namespace Logger
 
             if (oObject is ToolStripDropDownItem)
             {
-                ToolStripDropDownItem oToolStripMenuItem = (ToolStripDropDownItem)oObject;
-                oToolStripMenuItem.Text = TranslateText(oToolStripMenuItem.Text, eLangTo, eLangFrom);
-                foreach (ToolStripItem item in oToolStripMenuItem.DropDown.Items)
+                ToolStripDropDownItem oDropDownItem = (ToolStripDropDownItem)oObject;
+                oDropDownItem.Text = TranslateText(oDropDownItem.Text, eLangTo, eLangFrom);
+                foreach (ToolStripItem item in oDropDownItem.DropDown.Items)
                 {
                     TranslateControl(item, eLangTo, eLangFrom);
                 }

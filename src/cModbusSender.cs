@@ -189,11 +189,11 @@ namespace Logger
             lData.Enqueue(16);
             lData.Enqueue((byte)(oModbusFrame.wStartingAddress >> 8));
             lData.Enqueue((byte)(oModbusFrame.wStartingAddress & 0xff));
-            ushort z = (ushort)oModbusFrame.wBufor.Length;
-            lData.Enqueue((byte)(z >> 8));
-            lData.Enqueue((byte)(z & 0xff));
+            ushort wNumberOfWords = (ushort)oModbusFrame.wBufor.Length;
+            lData.Enqueue((byte)(wNumberOfWords >> 8));
+            lData.Enqueue((byte)(wNumberOfWords & 0xff));
             // The byte count field is one byte, so more than 127 words would be truncated.
-            lData.Enqueue((byte)(z * 2));
+            lData.Enqueue((byte)(wNumberOfWords * 2));
 
             foreach (ushort w in oModbusFrame.wBufor)
             {

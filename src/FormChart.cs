@@ -315,8 +315,8 @@ namespace Logger
 
             // This needs at least one loaded point. Point indexes are zero-based, so the record
             // number is reduced by one.
-            DataPoint oDataMin = (DataPoint)chart1.Series["Temp"].Points[iMainViewRecordMin - 1];
-            DataPoint oDataMax = (DataPoint)chart1.Series["Temp"].Points[iMainViewRecordMax - 1];
+            DataPoint oDataMin = chart1.Series["Temp"].Points[iMainViewRecordMin - 1];
+            DataPoint oDataMax = chart1.Series["Temp"].Points[iMainViewRecordMax - 1];
 
             glFirstDate = DateTime.FromOADate(oDataMin.XValue);
             glLastDate = DateTime.FromOADate(oDataMax.XValue);
@@ -443,7 +443,7 @@ namespace Logger
             {
                 // A plain left drag only draws the new selection here. It is applied to the main
                 // chart on MouseUp.
-                oChartAreaAll.CursorX.SetSelectionPixelPosition(new PointF((float)iAllMouseBeginPoz, 0), new PointF(e.X, 0), true);
+                oChartAreaAll.CursorX.SetSelectionPixelPosition(new PointF(iAllMouseBeginPoz, 0), new PointF(e.X, 0), true);
             }
 
             ChangeCursor();
@@ -476,13 +476,12 @@ namespace Logger
             int iRecord = (int)oChartArea.CursorX.Position;
             if (iRecord > 0)
             {
-                DataPoint oData = (DataPoint)chart1.Series["Temp"].Points[iRecord - 1];
+                DataPoint oData = chart1.Series["Temp"].Points[iRecord - 1];
                 fCursorTempY = oData.YValues[0];
-                double oDate = oData.XValue;
-                oCursorDateTime = DateTime.FromOADate(oDate);
+                oCursorDateTime = DateTime.FromOADate(oData.XValue);
                 if (bEnableHum)
                 {
-                    DataPoint oDataHum = (DataPoint)chart1.Series["Hum"].Points[iRecord - 1];
+                    DataPoint oDataHum = chart1.Series["Hum"].Points[iRecord - 1];
                     fCursorHumY = oDataHum.YValues[0];
                 }
                 // The horizontal cursor line follows temperature. It follows humidity only when
@@ -934,10 +933,9 @@ namespace Logger
             if (oR.Count < 1)
                 return;
 
-            ChartArea oChartArea = chartAll.ChartAreas[0];
             // Moves the overview cursor to the selected row's record number, one more than its row
             // index.
-            oChartArea.CursorX.Position = (double)(oR[0].Index + 1);
+            oChartAreaAll.CursorX.Position = oR[0].Index + 1;
 
             panelMark.Invalidate();
 
@@ -954,7 +952,7 @@ namespace Logger
             // The mark strip leaves 24 px at the top and bottom. fRatio maps a zero-based row to a
             // pixel. For example, an area 467 px high and 1000 records gives 466/999, about 0.47
             // px per record.
-            float fRatio = ((float)oMarkArea.Height - 1) / ((float)glMaxRecord - 1);
+            float fRatio = ((float)oMarkArea.Height - 1) / (glMaxRecord - 1);
 
             float iRectTop = ((iMainViewRecordMin - 1) * fRatio);
             float iRectBottom = ((iMainViewRecordMax - 1) * fRatio);

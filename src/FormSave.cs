@@ -200,8 +200,7 @@ namespace Logger
         {
             DialogResult oRes = DialogResult.No;
 
-            string dirtyInput = sNazwapliku;
-            string cleanInputFilename = dirtyInput.Trim();
+            string cleanInputFilename = sNazwapliku.Trim();
             char[] invalidFilenameChars = Path.GetInvalidFileNameChars();
             // Only detects whether any invalid character is present. Answering No keeps the name
             // unchanged for the dialog.

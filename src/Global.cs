@@ -29,15 +29,13 @@ namespace Logger
         {
             // Two decimals with the current culture's separator: 21.5f gives "21.50", or "21,50"
             // under a comma culture.
-            string sTemp = string.Format("{0,0:0.00}", fTemp);
-            return sTemp;
+            return string.Format("{0,0:0.00}", fTemp);
         }
 
         public static string Humidity_To_String(float fHum)
         {
             // One decimal; 45f gives "45.0".
-            string sHum = string.Format("{0,0:0.0}", fHum);
-            return sHum;
+            return string.Format("{0,0:0.0}", fHum);
         }
 
         #region toXML / fromXML

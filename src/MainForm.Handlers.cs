@@ -347,7 +347,7 @@ namespace Logger
                     if(oRamka.sDane != null)    // to znaczy, ze w odpowiedzi mamy już czysty plik XML, bo bufor został już poświecony do odczytu danych
                         textBox1.Text = XElement.Parse(oRamka.sDane).ToString();
                     else
-                        textBox1.Text = XElement.Parse(oRamka.sResponse.ToString()).ToString(); // dane czyste, ale wartości uzyskane z odpowiednich offsetów
+                        textBox1.Text = XElement.Parse(oRamka.sResponse).ToString(); // dane czyste, ale wartości uzyskane z odpowiednich offsetów
                     // Both branches store sResponse in the errors document. sDane only changes
                     // what textBox1 shows.
                     cDataManager.oXmlDocErrors.LoadXml(oRamka.sResponse);
@@ -358,7 +358,7 @@ namespace Logger
                         textBox1.Text = XElement.Parse(oRamka.sDane).ToString();
                     cDataManager.oXmlReport.LoadXml(oRamka.sResponse);
                     if (oRamka.sDane == null)
-                        textBox1.Text = XElement.Parse(oRamka.sResponse.ToString()).ToString();
+                        textBox1.Text = XElement.Parse(oRamka.sResponse).ToString();
                     cDataManager.oXmlReport.LoadXml(oRamka.sResponse);
                     break;
 

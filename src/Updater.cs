@@ -48,8 +48,6 @@ namespace Logger
 
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Form oForm = (Form)e.Argument;
-
             //check for update
             if (!UpdateXml.ExistsOnServer(UpdateXmlLocation))
             {

@@ -88,7 +88,6 @@ namespace Logger
         {
             if (GM.bPortOpen == false)
                 return;
-            using Pen oPen = new Pen(Color.Brown);
             using Brush oBrushOk = new SolidBrush(Color.Green);
             using Brush oBrushError = new SolidBrush(Color.Red);
             using Brush oBrushTimeout = new SolidBrush(Color.Yellow);
@@ -114,8 +113,7 @@ namespace Logger
                     if (oObject.bResponse_Ok)
                         e.Graphics.FillRectangle(oBrushOk, oRect);
                 }
-                // 8 px is iRectWidth plus iRectSpace.
-                oRect.X += 8;
+                oRect.X += iRectWidth + iRectSpace;
             }
         }
     }

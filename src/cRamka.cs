@@ -29,9 +29,7 @@ namespace Logger
             this.sCommand = sCommand;
             if (sData != null && sData != "")
             {
-                byte[] asAsciiBytes = Encoding.UTF8.GetBytes(sData);
-
-                cBlokList = cSender.PrepareBlock(asAsciiBytes);
+                cBlokList = cSender.PrepareBlock(Encoding.UTF8.GetBytes(sData));
                 sDane = sData;
             }
         }

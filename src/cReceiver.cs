@@ -58,9 +58,7 @@ namespace Logger
 
                 for (int i = 0; i < iByteCount / 2; i++)
                 {
-                    UInt16 wTemp;
-                    wTemp = PrepareWord(oRecBuffer.Dequeue(), oRecBuffer.Dequeue());
-                    oTemp.Enqueue(wTemp);
+                    oTemp.Enqueue(PrepareWord(oRecBuffer.Dequeue(), oRecBuffer.Dequeue()));
                 }
 
                 oModbusFrame.oWordResponse = oTemp.ToArray();
@@ -78,9 +76,7 @@ namespace Logger
 
                 for (int i = 0; i < iBytesCount; i++)
                 {
-                    byte bBajt;
-                    bBajt = oRecBuffer.Dequeue();
-                    oBufor.Enqueue(bBajt);
+                    oBufor.Enqueue(oRecBuffer.Dequeue());
                 }
 
                 // The bits are in the order of the received bytes, least significant bit first

@@ -80,7 +80,7 @@ namespace Logger
                 if (!CheckValueType(sValue))
                     return sDefault;
 
-                return Convert.ToString((string)rk.GetValue(sValue, sDefault));
+                return (string)rk.GetValue(sValue, sDefault);
             }
             catch (Exception ex)
             {

@@ -83,7 +83,6 @@ namespace Logger
             byte index = 0;
             int length;
             bool bExit = false;
-            int lend = byteData.Length;
 
             var cEn = byteData.GetEnumerator();
             cEn.Reset();

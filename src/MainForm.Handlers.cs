@@ -155,12 +155,9 @@ namespace Logger
             base.WndProc(ref m);
             // Only the device-change codes in WM_DEVICECHANGE's WParam are examined. Every message
             // first goes to the base handler.
-            const int WM_DEVICECHANGE = 0x0219;
             if (m.Msg != WM_DEVICECHANGE)
                 return;
             int type = m.WParam.ToInt32();
-            const int DBT_DEVICEARRIVAL = 0x8000;
-            const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
 
             switch (type)
             {

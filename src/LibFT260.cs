@@ -21,8 +21,8 @@ namespace Logger
         private FT260_STATUS FT260_Status;
         private IntPtr ptrFT260_Handle; //uchwyt do przetwornicy FT260
         //flagi
-        public bool bIsOpen = false;              // czy urz¹dzenie jest otwarte
-        private int iReadTimeout;   //czas oczekiwania na odpowiedŸ (_ms)
+        public bool bIsOpen = false;              // czy urządzenie jest otwarte
+        private int iReadTimeout;   //czas oczekiwania na odpowiedź (_ms)
 
         private bool bNoDll = false;   // nie ma dll
 
@@ -194,7 +194,7 @@ namespace Logger
 
       
         //---------------------------------------------------------------------------------------------------
-        //funkcje wraperuj¹ce funkcje importowane z dll
+        //funkcje wraperujące funkcje importowane z dll
 
 
         public FT260_STATUS UART_SetBaudRate(UInt32 iBaudRate)
@@ -244,7 +244,7 @@ namespace Logger
         {
             if (!bIsOpen)
             {
-                return false; ;
+                return false;
             }
             if (ptrFT260_Handle!=null)
             {
@@ -268,7 +268,7 @@ namespace Logger
             }
                 if (!bIsOpen)
             {
-                return false; ;
+                return false;
             }
 
             return true;

@@ -538,7 +538,7 @@ namespace Logger
             var sPorts = SerialPort.GetPortNames();
             var sPortsList = new List<string>();
             sPortsList.AddRange(sPorts);
-            // This is an ordinal string sort, so COM10 comes before COM2. USB is always appended
+            // This is a string sort, so COM10 comes before COM2. USB is always appended
             // last.
             sPortsList.Sort();
             sPortsList.Add("USB");

@@ -343,9 +343,6 @@ namespace Logger
 				// coincide, the later Ok or Error check wins. For example, a reply at 3001 ms
 				// still moves to Boot_Info.
 				case E_Odpytuj.Boot_Synch_Wait:
-					// Environment.TickCount is a signed 32-bit count; the subtraction stays
-					// correct across its wraparound because both values come from the same
-					// counter.
 					if (Environment.TickCount - milliseconds > 3000)
 					{
 						eOdpytujState = E_Odpytuj.Boot_Synch_Error;
@@ -405,7 +402,7 @@ namespace Logger
 					try
 					{
 						System.Xml.Linq.XElement oElement = System.Xml.Linq.XElement.Parse(oBootRamka.sResponse); //XML
-						textBoxBootLoader.Text += "\r\n" + oElement.ToString() + "\r\n"; ;
+						textBoxBootLoader.Text += "\r\n" + oElement.ToString() + "\r\n";
 
 						if (System.IO.File.Exists(textBoxBootFile.Text) == false)
 						{
@@ -605,7 +602,7 @@ namespace Logger
 					{
 						MessageBox.Show(Translate.Tr("Operacja niedozwolona, logger jest w trybie rejestracji danych."), Translate.Tr("Uwaga!"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						return;
-					};
+					}
 				string s1 = Tr("Wszystkie pliki w logerze zostaną skasowane. Czy wysłać polecenie kasowania?");
 				string s2 = Tr("Uwaga!");
 				if (MessageBox.Show(s1, s2, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)

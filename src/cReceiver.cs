@@ -39,7 +39,6 @@ namespace Logger
             // Running the CRC over a frame that includes its own CRC gives 0 when the frame is
             // intact.
             if (cModbusCrc16.CalcCRC(oRecBuffer.ToArray()) != 0) return false;
-            // The slave address is not checked.
             oRecBuffer.Dequeue(); //adres Slave - zawsze ten sam, nie jest sprawdzany
 
             //sprawdzenie odebranej funkcji

@@ -283,7 +283,7 @@ class Logger:
 
 
 class Link:
-    """One connection: the byte stream of PROTOCOL.md."""
+    """One connection: the link's byte stream (src/Komunikacja.cs)."""
 
     def __init__(self, oSocket, oLogger):
         self.oSocket, self.oLogger, self.oBuffer = oSocket, oLogger, bytearray()

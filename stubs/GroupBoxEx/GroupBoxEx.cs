@@ -1,6 +1,7 @@
 // Stand-in for the GroupBoxEx control library, which cannot be had: a GroupBox with the
 // properties the designers of this program set. It paints its panel colour, its border and its
-// caption; the shapes, corner radius, shadow and background image are kept but not drawn.
+// caption (unless CaptionVisible is off); the shapes, corner radius, shadow and background image
+// are kept but not drawn.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -32,7 +33,7 @@ namespace GroupBoxEx
 			if (DrawGroupBorder)
 				using (Pen oPen = new Pen(GroupBorderColor, Border_Width))
 					e.Graphics.DrawRectangle(oPen, oPanel);
-			if (Text != "")
+			if (CaptionVisible && Text != "")
 			{
 				Rectangle oCaption = new Rectangle(8, 0, oTextSize.Width, oTextSize.Height);
 				using (SolidBrush oBrush = new SolidBrush(TextBackColor))
